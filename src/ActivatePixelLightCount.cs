@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ActivatePixelLightCount : MonoBehaviour {
+
+	void Start () {
+		QualitySettings.pixelLightCount = 2;
+
+	}
+}

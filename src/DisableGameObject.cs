@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class DisableGameObject : MonoBehaviour {
+
+	public void DisableGOFunc(){
+		gameObject.SetActive(false);
+
+	}
+}
