@@ -157,8 +157,8 @@ public class ChallengeScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Switching classes needs a saved fighter for the target class; with none, the player goes to
-    /// fighter selection and the screen state is left untouched.
+    /// Switching classes needs a saved fighter for the target class; with none, the class is saved
+    /// and the player goes to fighter selection for it, with the screen state left untouched.
     /// </summary>
     public void ChangeGameMode(string GameModeString_ToChange)
     {
@@ -180,7 +180,10 @@ public class ChallengeScript : MonoBehaviour
                 CheckGameMode(Current_GameMode);
             }
             else
+            {
+                ES2.Save(GameModeString_ToChange, "Current_GameMode.txt?tag=Name");
                 LoadLevelGO.GetComponent<LoadLevel>().LoadLevelFunc("Ch_Selection");
+            }
         }
 
         if (GameModeString_ToChange == "MW_Challenge")
@@ -196,7 +199,10 @@ public class ChallengeScript : MonoBehaviour
             }
 
             else
+            {
+                ES2.Save(GameModeString_ToChange, "Current_GameMode.txt?tag=Name");
                 LoadLevelGO.GetComponent<LoadLevel>().LoadLevelFunc("Ch_Selection");
+            }
         }
 
         if (GameModeString_ToChange == "HW_Challenge")
@@ -211,7 +217,10 @@ public class ChallengeScript : MonoBehaviour
                 CheckGameMode(Current_GameMode);
             }
             else
+            {
+                ES2.Save(GameModeString_ToChange, "Current_GameMode.txt?tag=Name");
                 LoadLevelGO.GetComponent<LoadLevel>().LoadLevelFunc("Ch_Selection");
+            }
         }
 
         if (GameModeString_ToChange == "Rumble_Challenge")
@@ -226,7 +235,10 @@ public class ChallengeScript : MonoBehaviour
                 CheckGameMode(Current_GameMode);
             }
             else
+            {
+                ES2.Save(GameModeString_ToChange, "Current_GameMode.txt?tag=Name");
                 LoadLevelGO.GetComponent<LoadLevel>().LoadLevelFunc("Ch_Selection");
+            }
         }
     }
 

@@ -618,9 +618,9 @@ public class Ending : MonoBehaviour {
 				
 		UnityAdsGO.GetComponent<AdManager>().ShowVideoOnTheEnd();
 		getCurrentVideoShow_Counter = 0;
-		ObscuredPrefs.SetInt("Shown_Ads", getCurrentVideoShow_Counter);
 			}
 		}
+		ObscuredPrefs.SetInt("Shown_Ads", getCurrentVideoShow_Counter);
 		
 		yield return new WaitForSeconds (4f);
 		

@@ -409,6 +409,7 @@ public class FighterStats : MonoBehaviour {
 		case SuperPunches5.OverHeadPunch_L:	SuperPunchesList.Add(105);      break;
 		case SuperPunches5.LeftUpperCut:		SuperPunchesList.Add(106);      break;
 		case SuperPunches5.RightUppercut:		SuperPunchesList.Add(107);      break;
+		case SuperPunches5.Karate_Strike:		SuperPunchesList.Add(110);      break;
 		default:					Debug.Log("NOTHING");      break;
 		}
 		

@@ -234,10 +234,12 @@ public class HealthScript : MonoBehaviour {
 
 		if (AIBool == false) {
 			MainCamGO.GetComponent<CameraScript> ().CamRotatePlayer1 = true;
+			StartScriptS.KOPlayer1ThisRound++;
 		}
 
 		if (AIBool == true) {
 			MainCamGO.GetComponent<CameraScript> ().CamRotatePlayer2 = true;
+			StartScriptS.KOPlayer2ThisRound++;
 			GetComponent<AIMovement> ().StepCounter = GetComponent<AIMovement> ().StepCounter + 100;
 		}
 		StartCoroutine(TiredFunc (5, true));

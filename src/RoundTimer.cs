@@ -108,7 +108,9 @@ public class RoundTimer : MonoBehaviour {
 
             else
             {
-                // RoundsInt1 is past 3 here, so the match is decided on points.
+                // RoundsInt1 is past 3 here: round 3 is scored, then the match is decided on points.
+                StartScript Start_Script = GameLogicGO.GetComponent<StartScript>();
+                GameLogicGO.GetComponent<RoundPoints>().CalcRoundText2(Start_Script.Player1.GetComponent<InputScript>().RoundHits >= Start_Script.Player2.GetComponent<InputScript>().RoundHits, Start_Script.KOPlayer1ThisRound, Start_Script.KOPlayer2ThisRound);
                 gameObject.GetComponent<WinningByPoints>().WinPoints();
             }
         }

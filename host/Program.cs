@@ -1,0 +1,140 @@
+// The start: does the engine's part on the engine stand-in of stubs/. It builds the scene that the
+// scripts ask for (Scenes.cs), runs the frames, and turns typed commands into the player's input.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+
+public static class Program
+{
+    public const string Help = @"Commands (names are the objects' names in the scene):
+  frames N | wait SECONDS          run the game
+  click BUTTON                     press a button (runs what is wired to it)
+  event OBJECT METHOD [ARG]        an animation event: SendMessage on OBJECT
+  contact A B | part A B           trigger contact between A and B begins | ends
+  stick X Y | release              hold the Movement joystick at X,Y (-1..1) | let go
+  tap X Y | swipe X1 Y1 X2 Y2      a touch on the screen (pixels)
+  key K                            press a key for one frame
+  ad finished|skipped|failed       what the ad viewer does with the next video
+  screen | saves | help | quit";
+
+    public static int Main(string[] args)
+    {
+        Debug.Output = Console.WriteLine;
+        Scenes.Register();
+        Engine.LoadScene(args.Length > 0 ? args[0] : "Intro");
+        Console.WriteLine("Scene: " + Engine.SceneName + "   (type help for the commands)");
+        string line;
+        while (!Application.Quitting && (line = Console.ReadLine()) != null)
+        {
+            if (line.Trim() == "quit") break;
+            try { Console.WriteLine(Run(line)); }
+            catch (Exception e) { Console.WriteLine("! " + e.Message); }
+        }
+        return 0;
+    }
+
+    static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+    /// <summary>Runs frames until the given seconds of game time have passed (real time while paused).</summary>
+    public static void Wait(float seconds)
+    {
+        for (int i = 0; i < Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime)); i++) Engine.Frame();
+    }
+
+    static GameObject Find(string name)
+    {
+        return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(g => g.name == name)
+            ?? throw new ArgumentException("no object named " + name + " in " + Engine.SceneName);
+    }
+
+    /// <summary>Carries out one typed command and returns what it prints.</summary>
+    public static string Run(string line)
+    {
+        string[] a = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        if (a.Length == 0) return "";
+        switch (a[0])
+        {
+            case "frames": for (int i = 0; i < int.Parse(a[1]); i++) Engine.Frame(); return "";
+            case "wait": Wait(F(a[1])); return "";
+            case "click":
+                Engine.Frame();
+                GameObject b = Find(string.Join(" ", a.Skip(1)));
+                Button button = b.GetComponent<Button>();
+                if (!b.activeInHierarchy || button == null || !button.enabled || !button.interactable) return b.name + " can't be pressed now";
+                button.onClick.Invoke();
+                Engine.Frame();
+                return "";
+            case "event":
+                Engine.Send(Find(a[1]), a[2], a.Length > 3 ? string.Join(" ", a.Skip(3)) : null);
+                return "";
+            case "contact":
+            case "part":
+                Engine.Contact(Find(a[1]).GetComponent<Collider>(), Find(a[2]).GetComponent<Collider>(), a[0] == "contact");
+                Engine.Frame();
+                return "";
+            case "stick": UltimateJoystick.Move("Movement", F(a[1]), F(a[2])); Engine.Frame(); return "";
+            case "release": UltimateJoystick.Release("Movement"); Engine.Frame(); return "";
+            case "tap": Touch(new Vector2(F(a[1]), F(a[2])), new Vector2(F(a[1]), F(a[2]))); return "";
+            case "swipe": Touch(new Vector2(F(a[1]), F(a[2])), new Vector2(F(a[3]), F(a[4]))); return "";
+            case "key":
+                UnityEngine.Input.KeysDown.Add(a[1]);
+                Engine.Frame();
+                UnityEngine.Input.KeysDown.Clear();
+                UnityEngine.Input.KeysUp.Add(a[1]);
+                Engine.Frame();
+                UnityEngine.Input.KeysUp.Clear();
+                return "";
+            case "ad": Advertisement.ViewerResult = (ShowResult)Enum.Parse(typeof(ShowResult), a[1], true); return "ad viewer: " + Advertisement.ViewerResult;
+            case "screen": return Screen();
+            case "saves": return Saves();
+            case "help": return Help;
+            default: return "unknown command: " + a[0] + " (type help)";
+        }
+    }
+
+    static void Touch(Vector2 from, Vector2 to)
+    {
+        foreach (var t in new[] { (from, TouchPhase.Began), (to, TouchPhase.Moved), (to, TouchPhase.Ended) })
+        {
+            UnityEngine.Input.Touches.Add(new Touch { position = t.Item1, phase = t.Item2 });
+            Engine.Frame();
+            UnityEngine.Input.Touches.Clear();
+        }
+    }
+
+    /// <summary>What the screen shows: the scene, then its active texts, images, bars and buttons.</summary>
+    public static string Screen()
+    {
+        var lines = new List<string> { "== " + Engine.SceneName + " ==" };
+        foreach (GameObject g in Engine.Objects.Where(g => g.activeInHierarchy))
+        {
+            Text t = g.GetComponent<Text>();
+            Image i = g.GetComponent<Image>();
+            Button b = g.GetComponent<Button>();
+            if (t != null && t.enabled && t.text.Length > 0) lines.Add(g.name + ": " + t.text);
+            if (b != null) lines.Add("[" + g.name + "]" + (b.enabled && b.interactable ? "" : " (locked)") + (i != null && i.color != Color.white ? " " + i.color : ""));
+            else if (i != null && i.enabled)
+            {
+                string s = g.name + " <" + (i.sprite ? i.sprite.name : "image") + ">";
+                if (i.fillAmount < 1) s += " fill " + i.fillAmount.ToString("0.00");
+                if (g.transform is RectTransform r && g.name.EndsWith("Bar")) s += " width " + r.sizeDelta.x.ToString("0");
+                if (i.color != Color.white) s += " " + i.color;
+                lines.Add(s);
+            }
+        }
+        return string.Join(Environment.NewLine, lines);
+    }
+
+    static string Saves()
+    {
+        var lines = new List<string>();
+        foreach (string f in Directory.GetFiles(Application.persistentDataPath).OrderBy(f => f))
+            foreach (string l in File.ReadAllLines(f)) lines.Add(Path.GetFileName(f) + ": " + Uri.UnescapeDataString(l));
+        return string.Join(Environment.NewLine, lines);
+    }
+}

@@ -1,0 +1,193 @@
+// Stand-in for the Unity engine's static services: Time, Input (set by the host), Screen, PlayerPrefs
+// (kept in a file), Application, Debug, QualitySettings, AudioListener, Physics, the inspector
+// attributes and Handheld's movie player (plays nothing).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        public static float deltaTime, unscaledDeltaTime, time, realtimeSinceStartup;
+        public static float timeScale = 1;
+        public static int frameCount;
+        public static float fixedDeltaTime { get { return deltaTime; } }
+    }
+
+    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public struct Touch
+    {
+        public Vector2 position;
+        public TouchPhase phase;
+        public int fingerId;
+        public Vector2 deltaPosition;
+    }
+    public enum KeyCode { None, Space, Escape, Return }
+
+    /// <summary>Input as the host sets it for the coming frame.</summary>
+    public static class Input
+    {
+        public static readonly List<Touch> Touches = new List<Touch>();
+        public static readonly HashSet<string> KeysDown = new HashSet<string>(), KeysHeld = new HashSet<string>(), KeysUp = new HashSet<string>();
+        public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
+        public static bool MouseHeld;
+        public static Vector3 mousePosition;
+
+        public static int touchCount { get { return Touches.Count; } }
+        public static Touch GetTouch(int index) { return Touches[index]; }
+        static string Key(KeyCode k) { return k.ToString().ToLowerInvariant(); }
+        public static bool GetKeyDown(string k) { return KeysDown.Contains(k); }
+        public static bool GetKeyDown(KeyCode k) { return KeysDown.Contains(Key(k)); }
+        public static bool GetKeyUp(string k) { return KeysUp.Contains(k); }
+        public static bool GetKeyUp(KeyCode k) { return KeysUp.Contains(Key(k)); }
+        public static bool GetKey(string k) { return KeysHeld.Contains(k); }
+        public static bool GetKey(KeyCode k) { return KeysHeld.Contains(Key(k)); }
+        public static float GetAxis(string axis) { return Axes.TryGetValue(axis, out float v) ? v : 0; }
+        public static bool GetMouseButton(int button) { return MouseHeld; }
+    }
+
+    public static class Screen
+    {
+        public static int width = 1280, height = 720;
+        public static bool fullScreen = true;
+        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+    }
+
+    /// <summary>Saved keys and values in one file in the save folder.</summary>
+    public static class PlayerPrefs
+    {
+        internal static string Folder
+        {
+            get { string f = Environment.GetEnvironmentVariable("GAME_SAVE_DIR") ?? Path.Combine(AppContext.BaseDirectory, "save"); Directory.CreateDirectory(f); return f; }
+        }
+        internal static Dictionary<string, string> Read(string file)
+        {
+            string p = Path.Combine(Folder, file);
+            var d = new Dictionary<string, string>();
+            if (File.Exists(p))
+                foreach (string line in File.ReadAllLines(p))
+                {
+                    int i = line.IndexOf('=');
+                    if (i > 0) d[Uri.UnescapeDataString(line.Substring(0, i))] = Uri.UnescapeDataString(line.Substring(i + 1));
+                }
+            return d;
+        }
+        internal static void Write(string file, Dictionary<string, string> d)
+        {
+            File.WriteAllLines(Path.Combine(Folder, file), d.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value)));
+        }
+        internal static void Set(string file, string key, string value) { var d = Read(file); d[key] = value; Write(file, d); }
+        internal static string Get(string file, string key) { return Read(file).TryGetValue(key, out string v) ? v : null; }
+
+        public static int GetInt(string key) { return GetInt(key, 0); }
+        public static int GetInt(string key, int def) { return int.TryParse(Get("playerprefs.txt", key), out int v) ? v : def; }
+        public static void SetInt(string key, int value) { Set("playerprefs.txt", key, value.ToString()); }
+        public static float GetFloat(string key, float def = 0) { return float.TryParse(Get("playerprefs.txt", key), out float v) ? v : def; }
+        public static void SetFloat(string key, float value) { Set("playerprefs.txt", key, value.ToString("R")); }
+        public static string GetString(string key, string def = "") { return Get("playerprefs.txt", key) ?? def; }
+        public static void SetString(string key, string value) { Set("playerprefs.txt", key, value); }
+        public static bool HasKey(string key) { return Get("playerprefs.txt", key) != null; }
+        public static void DeleteAll() { Write("playerprefs.txt", new Dictionary<string, string>()); }
+        public static void Save() { }
+    }
+
+    public enum RuntimePlatform { Android, IPhonePlayer, LinuxPlayer }
+    public static class Application
+    {
+        public static bool isPlaying = true;
+        public static bool Quitting;
+        public static RuntimePlatform platform = RuntimePlatform.Android;
+        public static string persistentDataPath { get { return PlayerPrefs.Folder; } }
+        public static void Quit() { Quitting = true; Debug.Log("Application.Quit"); }
+        public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
+        public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
+        public static string loadedLevelName { get { return Engine.SceneName; } }
+    }
+
+    public static class Debug
+    {
+        /// <summary>Where log lines go; the host prints them.</summary>
+        public static Action<string> Output = Console.WriteLine;
+        public static void Log(object message) { Output(message == null ? "Null" : message.ToString()); }
+        public static void LogWarning(object message) { Output("Warning: " + message); }
+        public static void LogError(object message) { Output("Error: " + message); }
+        public static void LogException(Exception e) { Output("Exception: " + e); }
+    }
+
+    public static class QualitySettings
+    {
+        public static int pixelLightCount = 4;
+        static int level = 2;
+        public static ShadowQuality shadows = ShadowQuality.All;
+        public static int GetQualityLevel() { return level; }
+        public static void SetQualityLevel(int index) { level = index; }
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = index; }
+    }
+    public enum ShadowQuality { Disable, HardOnly, All }
+
+    public static class AudioListener
+    {
+        public static float volume = 1;
+        public static bool pause;
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider;
+        public Transform transform { get { return collider?.transform; } }
+        public Vector3 point;
+        public float distance;
+    }
+
+    /// <summary>No physics simulation: a line is blocked by nothing.</summary>
+    public static class Physics
+    {
+        public static bool Linecast(Vector3 start, Vector3 end) { return false; }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hit) { hit = default(RaycastHit); return false; }
+    }
+
+    public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
+    public static class Handheld
+    {
+        public static void PlayFullScreenMovie(string path, Color bg, FullScreenMovieControlMode mode) { Debug.Log("(movie " + path + ")"); }
+    }
+
+    public class PropertyAttribute : Attribute { }
+    public sealed class TooltipAttribute : PropertyAttribute { public TooltipAttribute(string tooltip) { } }
+    public sealed class RangeAttribute : PropertyAttribute { public RangeAttribute(float min, float max) { } }
+    public sealed class HeaderAttribute : PropertyAttribute { public HeaderAttribute(string header) { } }
+    public sealed class SpaceAttribute : PropertyAttribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
+    public sealed class SerializeField : Attribute { }
+    public sealed class HideInInspector : Attribute { }
+    public sealed class DisallowMultipleComponent : Attribute { }
+    public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
+    public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
+    public sealed class ExecuteInEditMode : Attribute { }
+}
+
+namespace UnityEngine.SceneManagement
+{
+    public struct Scene
+    {
+        public string name;
+        public int buildIndex;
+    }
+
+    public static class SceneManager
+    {
+        public static void LoadScene(string name) { Engine.pendingScene = name; }
+        public static AsyncOperation LoadSceneAsync(string name)
+        {
+            Engine.pendingScene = name;
+            return Engine.pendingOperation = new AsyncOperation();
+        }
+        public static Scene GetActiveScene() { return new Scene { name = Engine.SceneName, buildIndex = Engine.BuildScenes.IndexOf(Engine.SceneName) }; }
+    }
+}
+
+namespace UnityEngine.Audio
+{
+    public class AudioMixer : Object { }
+}
