@@ -66,8 +66,11 @@ public static class Program
                 GameObject b = Find(string.Join(" ", a.Skip(1)));
                 Button button = b.GetComponent<Button>();
                 if (!b.activeInHierarchy || button == null || !button.enabled || !button.interactable) return b.name + " can't be pressed now";
+                string scene = Engine.SceneName;
                 button.onClick.Invoke();
                 Engine.Frame();
+                // A scene it loads gets its first frame (its scripts' Start) before the screen is read.
+                if (Engine.SceneName != scene) Engine.Frame();
                 return "";
             case "event":
                 Engine.Send(Find(a[1]), a[2], a.Length > 3 ? string.Join(" ", a.Skip(3)) : null);

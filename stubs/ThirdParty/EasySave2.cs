@@ -37,12 +37,13 @@ public static class ES2
     public static void Delete(string path)
     {
         Split(path, out string file, out string tag);
-        if (tag == null) File.Delete(Path.Combine(PlayerPrefs.Folder, file));
+        if (tag == null) { File.Delete(Path.Combine(PlayerPrefs.Folder, file)); PlayerPrefs.Forget(); }
         else { Dictionary<string, string> d = PlayerPrefs.Read(file); d.Remove(tag); PlayerPrefs.Write(file, d); }
     }
 
     public static void DeleteDefaultFolder()
     {
         foreach (string f in Directory.GetFiles(PlayerPrefs.Folder, "es2_*")) File.Delete(f);
+        PlayerPrefs.Forget();
     }
 }

@@ -62,9 +62,13 @@ namespace UnityEngine
         {
             get { string f = Environment.GetEnvironmentVariable("GAME_SAVE_DIR") ?? Path.Combine(AppContext.BaseDirectory, "save"); Directory.CreateDirectory(f); return f; }
         }
+        // Each save file is read once and then kept in memory; every change is written through.
+        static readonly Dictionary<string, Dictionary<string, string>> cache = new Dictionary<string, Dictionary<string, string>>();
+        internal static void Forget() { cache.Clear(); }
         internal static Dictionary<string, string> Read(string file)
         {
             string p = Path.Combine(Folder, file);
+            if (cache.TryGetValue(p, out Dictionary<string, string> kept)) return new Dictionary<string, string>(kept);
             var d = new Dictionary<string, string>();
             if (File.Exists(p))
                 foreach (string line in File.ReadAllLines(p))
@@ -72,11 +76,13 @@ namespace UnityEngine
                     int i = line.IndexOf('=');
                     if (i > 0) d[Uri.UnescapeDataString(line.Substring(0, i))] = Uri.UnescapeDataString(line.Substring(i + 1));
                 }
+            cache[p] = new Dictionary<string, string>(d);
             return d;
         }
         internal static void Write(string file, Dictionary<string, string> d)
         {
             File.WriteAllLines(Path.Combine(Folder, file), d.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value)));
+            cache[Path.Combine(Folder, file)] = new Dictionary<string, string>(d);
         }
         internal static void Set(string file, string key, string value) { var d = Read(file); d[key] = value; Write(file, d); }
         internal static string Get(string file, string key) { return Read(file).TryGetValue(key, out string v) ? v : null; }
