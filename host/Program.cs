@@ -130,6 +130,11 @@ public static class Program
                 lines.Add(s);
             }
         }
+        // What the fighters' animators are asked to play (no clips here): the parameters that are set.
+        foreach (InputScript f in Engine.Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<InputScript>()).Where(f => f != null))
+            lines.Add(f.name + " does: " + string.Join(" ", f.GetComponent<Animator>().Parameters
+                .Where(p => !(p.Key == "IdleFloat" || p.Key == "Speed") && !(p.Value is bool b && !b) && !(p.Value is int i && i == 0) && !(p.Value is float x && x == 0))
+                .Select(p => p.Value is bool ? p.Key : p.Key + "=" + p.Value)));
         return string.Join(Environment.NewLine, lines);
     }
 

@@ -6,12 +6,12 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class Scenes
+public static partial class Scenes
 {
     static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
     {
         { "Intro", Intro }, { "MainMenu", MainMenu }, { "Ch_Show_Fighter", ShowFighter },
-        { "Challenge", Challenge }, { "Ch_Selection", ChallengeSelectionScene },
+        { "Challenge", Challenge }, { "Ch_Selection", ChallengeSelectionScene }, { "MMA_GameScene", Fight },
     };
 
     public static void Register()

@@ -8,7 +8,8 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class RuntimeAnimatorController : Object { }
+    /// <summary>An animator controller: here only the default state of each layer (layer 0 first).</summary>
+    public class RuntimeAnimatorController : Object { public string[] DefaultStates = new string[0]; }
     public class Avatar : Object { }
     public class AudioClip : Object { }
     public class Texture : Object { public int width = 1, height = 1; }
@@ -204,11 +205,12 @@ namespace UnityEngine
         public void ResetTrigger(string n) { parameters.Remove(n); }
         public IReadOnlyDictionary<string, object> Parameters { get { return parameters; } }
 
-        public void Play(string state) { Play(state, 0, 0); }
+        public void Play(string state) { Play(state, -1, 0); }
         public void Play(string state, int layer) { Play(state, layer, 0); }
         public void Play(string state, int layer, float normalizedTime)
         {
-            if (layer < 0) layer = 0;
+            // No layer given: the layer that holds the state (known here for the default states), else the base layer.
+            if (layer < 0) layer = Math.Max(0, Array.IndexOf(runtimeAnimatorController ? runtimeAnimatorController.DefaultStates : new string[0], state));
             states[layer] = state;
             stateTimes[layer] = normalizedTime;
         }
@@ -218,11 +220,16 @@ namespace UnityEngine
         {
             return new AnimatorStateInfo
             {
-                state = states.TryGetValue(layer, out string s) ? s : null,
+                state = CurrentState(layer),
                 normalizedTime = stateTimes.TryGetValue(layer, out float t) ? t : 0
             };
         }
-        public string CurrentState(int layer) { return states.TryGetValue(layer, out string s) ? s : null; }
+        public string CurrentState(int layer)
+        {
+            if (states.TryGetValue(layer, out string s)) return s;
+            string[] d = runtimeAnimatorController ? runtimeAnimatorController.DefaultStates : new string[0];
+            return layer < d.Length ? d[layer] : null;
+        }
         /// <summary>Back to the default state, with no parameter set.</summary>
         public void Rebind() { parameters.Clear(); states.Clear(); stateTimes.Clear(); }
         public void SetLayerWeight(int layer, float w) { layerWeights[layer] = w; }

@@ -35,6 +35,8 @@ namespace UnityEngine
                 if (type == null || type == typeof(Object)) type = folderTypes.TryGetValue(folder, out Type t) ? t : typeof(Texture2D);
                 o = type == typeof(Texture2D) ? new Texture2D(1, 1) : (Object)Activator.CreateInstance(type);
                 o.name = path.Substring(folder.Length == 0 ? 0 : folder.Length + 1);
+                string data = Path.Combine(Folder, path + ".txt");
+                if (o is RuntimeAnimatorController ac && File.Exists(data)) ac.DefaultStates = File.ReadAllLines(data);
             }
             if (o != null) loaded[path] = o;
             return o;
