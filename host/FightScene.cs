@@ -245,7 +245,7 @@ public static partial class Scenes
         named["SuperBunchBtn3"] = named["SuperGroundBtn3"] = Btn("Submission", ground, p1, "RandomSubmission");
         named["GroundBtns2"] = named["Passiv_Ground_Bar"] = named["AllGround_PassivGO"] = Obj("GroundDefence", canvas, false, typeof(RectTransform));
         named["GroundBarGO"] = Obj("GroundBarBorder", canvas, false, typeof(RectTransform));
-        CornerMiniGame mini = Obj("MiniGame", canvas, false, typeof(RectTransform)).AddComponent<CornerMiniGame>();
+        CornerMiniGame mini = Obj("MiniGame", canvas, true, typeof(RectTransform)).AddComponent<CornerMiniGame>();
         named["CornerMiniGame"] = named["MiniGameGO"] = named["MiniGameBarBorderGO"] = mini.gameObject;
         mini.ProgressBarImg = Picture("MiniGameBar", mini.gameObject);
         ((RectTransform)mini.ProgressBarImg.transform).sizeDelta = new Vector2(60, 300);

@@ -120,7 +120,7 @@ public static class Program
             Image i = g.GetComponent<Image>();
             Button b = g.GetComponent<Button>();
             if (t != null && t.enabled && t.text.Length > 0) lines.Add(g.name + ": " + t.text);
-            if (b != null) lines.Add("[" + g.name + "]" + (b.enabled && b.interactable ? "" : " (locked)") + (i != null && i.color != Color.white ? " " + i.color : ""));
+            if (b != null) lines.Add("[" + g.name + "]" + (i != null && i.sprite ? " <" + i.sprite.name + ">" : "") + (b.enabled && b.interactable ? "" : " (locked)") + (i != null && i.color != Color.white ? " " + i.color : ""));
             else if (i != null && i.enabled)
             {
                 string s = g.name + " <" + (i.sprite ? i.sprite.name : "image") + ">";

@@ -1,0 +1,196 @@
+// The fight scene: start, striking, health, the AI, the ground game, rage, rounds, the ending and the win board.
+using System;
+using System.Linq;
+using CodeStage.AntiCheat.ObscuredTypes;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class FightTests
+{
+    static void Fight(string player1 = "Konor", string player2 = "Nick", string mode = "QuickFight", Action saves = null)
+    {
+        Game.Start("MMA_GameScene", () =>
+        {
+            UnityEngine.Random.InitState(7);
+            ObscuredPrefs.SetString("Player1", player1);
+            ObscuredPrefs.SetString("Player2", player2);
+            ES2.Save(mode, "Current_GameMode.txt?tag=Name");
+            saves?.Invoke();
+        });
+        Game.Run("wait 17");
+    }
+    static HealthScript Health(string player) { return Game.Get<HealthScript>(player); }
+    static Animator Anim(string player) { return Game.Get<Animator>(player); }
+    /// <summary>Player 1's punch lands: its animation event arms the hand, which touches Player 2.</summary>
+    static void Punch(int attack = 7)
+    {
+        Game.Run("event Player1 AttackFunction " + attack, "frames 2");
+    }
+    static void KnockOutPlayer2()
+    {
+        Game.Run("contact Player1_LeftHand Player2_Head");
+        for (int i = 0; i < 80 && Health("Player2").life > 0; i++) Punch(1);
+    }
+
+    [Fact]
+    public void FightStartsWithTheSavedFightersSpendsTheBoostsAndShowsTheHud()
+    {
+        Fight("Konor", "Nick", saves: () => ES2.Save(10, "Konor.txt?tag=Boosts"));
+        Assert.Equal("Mac", Game.Text("P1 Name"));
+        Assert.Equal(6820, Health("Player1").StartLife, 0);
+        Assert.Equal(0, ES2.Load<int>("Konor.txt?tag=Boosts"));
+        Assert.True(Game.Get<TouchScript>("GameLogic").enabled);
+        Assert.True(Game.Find("Movement").activeInHierarchy);
+        Assert.NotEqual("5:00", Game.Text("Clock"));
+        Assert.True(Game.Get<AICombat>("Player2").enabled);
+    }
+
+    [Fact]
+    public void TapsAndSwipesPunchAndALandedPunchCostsLifeAndEnergy()
+    {
+        Fight();
+        Game.Run("tap 900 400");
+        Assert.Equal(1, Anim("Player1").GetInteger("Attack"));
+        Game.Run("swipe 700 400 900 400");
+        Assert.Equal(5, Anim("Player1").GetInteger("Attack"));
+        Game.Run("click HighKick");
+        Assert.Equal(15, Anim("Player1").GetInteger("Attack"));
+
+        float life = Health("Player2").life, energy = Health("Player1").energy;
+        Game.Run("event Player1 AttackFunction 1");
+        Assert.Equal(life, Health("Player2").life);
+        Game.Run("contact Player1_LeftHand Player2_Head");
+        Assert.True(Health("Player2").life < life);
+        Assert.True(Health("Player1").energy < energy);
+        Assert.Equal(1, Game.Get<InputScript>("Player1").TotalPunches);
+        Assert.Equal(1, Anim("Player2").GetInteger("Passiv"));
+    }
+
+    [Fact]
+    public void HitsEarnSuperButtonsAndACriticalBodyCountsAKnockDown()
+    {
+        Fight();
+        Game.Run("contact Player1_LeftHand Player2_Body");
+        for (int i = 0; i < 60 && !Health("Player2").CriticalDamageBool; i++) Punch();
+        Assert.True(Game.Find("Super1").activeInHierarchy);
+        Assert.Equal("PunchImage", Game.Get<Image>("Super1").sprite.name);
+        Assert.True(Health("Player2").CriticalDamageBool);
+        Assert.Equal(1, Game.Get<StartScript>("GameLogic").KOPlayer2ThisRound);
+        Assert.True(Game.Get<CameraScript>("Main Camera").CamRotatePlayer2);
+    }
+
+    [Fact]
+    public void TheAiAttacksBlocksAndItsPunchesHurtPlayer1()
+    {
+        Fight();
+        for (int i = 0; i < 300 && Anim("Player2").GetInteger("Attack") == 0; i++) Game.Run("frames 1");
+        Assert.NotEqual(0, Anim("Player2").GetInteger("Attack"));
+        float life = Health("Player1").life;
+        Game.Run("contact Player2_RightHand Player1_Head", "event Player2 AttackFunction 4");
+        Assert.True(Health("Player1").life < life);
+        Game.Get<AICombat>("Player2").Blockchance = 100;
+        Game.Run("event Player1 HeadBlockBool");
+        Assert.True(Anim("Player2").GetBool("BlockUp"));
+    }
+
+    [Fact]
+    public void AKnockOutEndsTheFightAndTheWinBoardPaysTheWinner()
+    {
+        Fight();
+        KnockOutPlayer2();
+        Assert.True(Game.Get<Ending>("GameLogic").KO_Bool);
+        Assert.False(Game.Get<Controller>("GameLogic").enabled);
+        Game.Run("wait 40");
+        Assert.Equal("WINNER", Game.Text("VictoryLooseText"));
+        Assert.True(ObscuredPrefs.GetInt("Coins") > 1000);
+        Assert.Equal(1, ObscuredPrefs.GetInt("Shown_Ads"));
+        Game.Run("click Continue");
+        Assert.Equal("MainMenu", Engine.SceneName);
+    }
+
+    [Fact]
+    public void EveryThirdFightEndsWithTheVideo()
+    {
+        Fight(saves: () => ObscuredPrefs.SetInt("Shown_Ads", 2));
+        string log = "";
+        Debug.Output = line => log += line + "\n";
+        KnockOutPlayer2();
+        Game.Run("wait 40");
+        Assert.Equal(0, ObscuredPrefs.GetInt("Shown_Ads"));
+        Assert.Contains("(video ad", log);
+    }
+
+    [Fact]
+    public void WinningTheLastChallengeStageGrantsTheRewardFighter()
+    {
+        Fight("Konor", "Nick", "LW_Challenge", () =>
+        {
+            ES2.Save(6, "Challenge_Stage_LW.txt?tag=Stage");
+            ObscuredPrefs.SetInt("My_Slected_Opponent_Stage", 6);
+        });
+        KnockOutPlayer2();
+        Game.Run("wait 40");
+        Assert.Equal(7, ES2.Load<int>("Challenge_Stage_LW.txt?tag=Stage"));
+        Assert.True(ES2.Exists("ALL_MY_FIGHTERS.txt?tag=Brice"));
+        Assert.True(Game.Find("BigCelebration").activeInHierarchy);
+    }
+
+    [Fact]
+    public void ATakedownMashedThroughTakesTheFightToTheGround()
+    {
+        Fight();
+        Game.Get<Controller>("GameLogic").GroundFunction();
+        Assert.True(Game.Find("MiniGame").activeInHierarchy);
+        Assert.Equal(206, Anim("Player1").GetInteger("SubmissionInt"));
+        for (int i = 0; i < 25 && Game.Find("MiniGame").activeInHierarchy; i++) Game.Run("click Mash");
+        Assert.False(Game.Find("MiniGame").activeInHierarchy);
+        Game.Run("wait 3", "event Player1 ActivateGroundLogic");
+        Assert.True(Game.Get<CameraScript>("Main Camera").GroundBool);
+        Assert.True(Game.Find("GroundBarBorder").activeInHierarchy);
+        float life = Health("Player2").life;
+        Game.Run("click GroundPunch");
+        Assert.NotEqual(0, Anim("Player1").GetInteger("GroundInt"));
+        Game.Run("event Player1 Player1GroundAttack 1");
+        Assert.True(Health("Player2").life < life);
+    }
+
+    [Fact]
+    public void RageDoublesOneSidesDamageForAWhile()
+    {
+        Fight();
+        RandomRage[] rages = { Game.Get<RandomRage>("Rage Player1"), Game.Get<RandomRage>("Rage Player2") };
+        for (int i = 0; i < 120 && !rages.Any(r => r.RageBool); i++) Game.Run("wait 5");
+        RandomRage rage = rages.First(r => r.RageBool);
+        Assert.Equal(2, Health(rage.AIBool ? "Player2" : "Player1").ExtraDamage);
+        Assert.True(rage.RageImgPlayer.activeInHierarchy);
+        Game.Run("wait 9");
+        Assert.False(rage.RageBool);
+        Assert.Equal(1, Health(rage.AIBool ? "Player2" : "Player1").ExtraDamage);
+    }
+
+    [Fact]
+    public void ThreeRoundsWithCornerBreaksEndInADecisionThatScoresRoundThree()
+    {
+        Fight();
+        for (int round = 1; round <= 3; round++)
+        {
+            Game.Run("contact Player1_LeftHand Player2_Head");
+            Punch(1);
+            Game.Run("click Options Button", "click End Round", "click Resume", "wait 12");
+            Assert.Equal("10", Game.Text("P1 Round" + round));
+            Assert.Equal("9", Game.Text("P2 Round" + round));
+            if (round < 3)
+            {
+                Assert.True(Game.Find("BannerAd").activeInHierarchy);
+                Game.Run("wait 25");
+                Assert.Equal("Round: " + (round + 1), Game.Text("Round"));
+                Assert.True(Game.Get<Controller>("GameLogic").enabled);
+            }
+        }
+        Assert.Equal(30, Game.Get<WinningByPoints>("GameLogic").Player1Points);
+        Game.Run("wait 30");
+        Assert.True(Game.Get<Ending>("GameLogic").WinnerByDecissionBool);
+        Assert.Equal("WINNER", Game.Text("VictoryLooseText"));
+    }
+}
