@@ -44,6 +44,7 @@ public static partial class Scenes
     }
 
     static void Fight() { FightScene(false); }
+    static void Tutorial() { FightScene(true); }
 
     static void FightScene(bool tutorial)
     {
@@ -299,6 +300,19 @@ public static partial class Scenes
         board.ControllerGO = Loader(board.gameObject).gameObject;
         Btn("Continue", board.gameObject, board.ControllerGO, "LoadLevelFunc", "MainMenu");
 
+        if (tutorial)
+        {
+            // The tutorial: its steps, fed by the touch input, the fighters' animation events and the ground game.
+            TutorialScript steps = Obj("Tutorial").AddComponent<TutorialScript>();
+            named["TutorialGO"] = named["Tutorial_GO"] = steps.gameObject;
+            steps.HintText = Label("Hint", canvas);
+            steps.TouchScriptS = touch;
+            steps.Player1Health = p1.GetComponent<HealthScript>();
+            steps.Player2Health = p2.GetComponent<HealthScript>();
+            p1.AddComponent<Tutorial_Send>().TutorialBool = true;
+            foreach (GameObject p in new[] { p1, p2 }) p.GetComponent<HealthScript>().TutorialBool = p.GetComponent<Tackle>().TutorialBool = true;
+            ai.TutorialBool = controller.RageScript1.TutorialBool = controller.RageScript2.TutorialBool = true;
+        }
         FillBlanks(named);
     }
 

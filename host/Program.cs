@@ -18,6 +18,7 @@ public static class Program
   contact A B | part A B           trigger contact between A and B begins | ends
   stick X Y | release              hold the Movement joystick at X,Y (-1..1) | let go
   tap X Y | swipe X1 Y1 X2 Y2      a touch on the screen (pixels)
+  hold X Y | lift                  keep a finger on the screen | take it off
   key K                            press a key for one frame
   ad finished|skipped|failed       what the ad viewer does with the next video
   screen | saves | help | quit";
@@ -80,10 +81,17 @@ public static class Program
                 Engine.Contact(Find(a[1]).GetComponent<Collider>(), Find(a[2]).GetComponent<Collider>(), a[0] == "contact");
                 Engine.Frame();
                 return "";
-            case "stick": UltimateJoystick.Move("Movement", F(a[1]), F(a[2])); Engine.Frame(); return "";
-            case "release": UltimateJoystick.Release("Movement"); Engine.Frame(); return "";
+            // The finger on the joystick is a touch on the screen too.
+            case "stick":
+                UltimateJoystick.Move("Movement", F(a[1]), F(a[2]));
+                if (!UnityEngine.Input.Touches.Contains(joystickFinger)) UnityEngine.Input.Touches.Add(joystickFinger);
+                Engine.Frame();
+                return "";
+            case "release": UltimateJoystick.Release("Movement"); UnityEngine.Input.Touches.Remove(joystickFinger); Engine.Frame(); return "";
             case "tap": Touch(new Vector2(F(a[1]), F(a[2])), new Vector2(F(a[1]), F(a[2]))); return "";
             case "swipe": Touch(new Vector2(F(a[1]), F(a[2])), new Vector2(F(a[3]), F(a[4]))); return "";
+            case "hold": UnityEngine.Input.Touches.Add(new Touch { position = new Vector2(F(a[1]), F(a[2])), phase = TouchPhase.Stationary }); Engine.Frame(); return "";
+            case "lift": UnityEngine.Input.Touches.RemoveAll(t => !t.Equals(joystickFinger)); Engine.Frame(); return "";
             case "key":
                 UnityEngine.Input.KeysDown.Add(a[1]);
                 Engine.Frame();
@@ -100,13 +108,16 @@ public static class Program
         }
     }
 
+    static readonly Touch joystickFinger = new Touch { position = new Vector2(150, 150), phase = TouchPhase.Stationary };
+
     static void Touch(Vector2 from, Vector2 to)
     {
         foreach (var t in new[] { (from, TouchPhase.Began), (to, TouchPhase.Moved), (to, TouchPhase.Ended) })
         {
-            UnityEngine.Input.Touches.Add(new Touch { position = t.Item1, phase = t.Item2 });
+            var touch = new Touch { position = t.Item1, phase = t.Item2 };
+            UnityEngine.Input.Touches.Add(touch);
             Engine.Frame();
-            UnityEngine.Input.Touches.Clear();
+            UnityEngine.Input.Touches.Remove(touch);
         }
     }
 

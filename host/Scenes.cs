@@ -11,7 +11,7 @@ public static partial class Scenes
     static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
     {
         { "Intro", Intro }, { "MainMenu", MainMenu }, { "Ch_Show_Fighter", ShowFighter },
-        { "Challenge", Challenge }, { "Ch_Selection", ChallengeSelectionScene }, { "MMA_GameScene", Fight },
+        { "Challenge", Challenge }, { "Ch_Selection", ChallengeSelectionScene }, { "MMA_GameScene", Fight }, { "Tutorial", Tutorial },
     };
 
     public static void Register()

@@ -194,3 +194,46 @@ public class FightTests
         Assert.Equal("WINNER", Game.Text("VictoryLooseText"));
     }
 }
+
+public class TutorialTests
+{
+    static TutorialScript Tutorial() { return Game.Get<TutorialScript>("Tutorial"); }
+    static void Mash()
+    {
+        for (int i = 0; i < 40 && Game.Find("MiniGame").activeInHierarchy; i++) Game.Run("click Mash");
+    }
+
+    [Fact]
+    public void TheTutorialIsFollowedStepByStepAndThenNotShownAgain()
+    {
+        Game.Start("MainMenu", () => UnityEngine.Random.InitState(7));
+        Game.Run("click Tutorial", "wait 17");
+        Assert.Equal("Tutorial", Engine.SceneName);
+        foreach (string move in new[] { "Forward", "Backward", "Left", "Right" }) Game.Run("event Player1 Tutorial_Send_MoveString " + move);
+        Assert.Equal(1, Tutorial().LessonInt);
+        Game.Run("stick -1 0", "wait 0.3", "release");
+        foreach (string move in new[] { "ForwardBig", "RightBig", "LeftBig" }) Game.Run("event Player1 Tutorial_Send_MoveString " + move);
+        Assert.Equal(2, Tutorial().LessonInt);
+        Game.Run("tap 900 400", "swipe 700 400 900 400", "swipe 800 300 800 600", "swipe 800 600 800 300");
+        Assert.Equal(3, Tutorial().LessonInt);
+        Game.Run("stick 0 0", "hold 900 400", "contact Player2_RightHand Player1_Head", "event Player2 AttackFunction 4", "lift", "release");
+        Assert.Equal(4, Tutorial().LessonInt);
+        Game.Run("contact Player1_LeftHand Player2_Head");
+        for (int i = 0; i < 80 && Tutorial().LessonInt == 4; i++) Game.Run("event Player1 AttackFunction 1", "frames 2");
+        Assert.Equal(5, Tutorial().LessonInt);
+        for (int i = 0; i < 100 && Tutorial().LessonInt == 5; i++) Game.Run("wait 5");
+        Assert.Equal(6, Tutorial().LessonInt);
+        Game.Get<Controller>("GameLogic").GroundFunction();
+        Mash();
+        Game.Run("wait 3", "event Player1 ActivateGroundLogic", "event Player1 Submission2 1");
+        Mash();
+        Assert.Equal(7, Tutorial().LessonInt);
+        Game.Run("wait 3");
+        Game.Get<Controller>("GameLogic").ClinchFunction();
+        Mash();
+        Game.Run("wait 5");
+        Assert.Equal(1, ObscuredPrefs.GetInt("TutorialVisited"));
+        Game.Run("wait 3");
+        Assert.Equal("MainMenu", Engine.SceneName);
+    }
+}

@@ -18,6 +18,7 @@ public static class Game
         Time.timeScale = 1;
         AudioListener.volume = 1;
         Application.Quitting = false;
+        UnityEngine.Input.Touches.Clear();
         Scenes.Register();
         saves?.Invoke();
         Engine.LoadScene(scene);
