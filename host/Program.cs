@@ -21,6 +21,7 @@ public static class Program
   hold X Y | lift                  keep a finger on the screen | take it off
   key K                            press a key for one frame
   ad finished|skipped|failed       what the ad viewer does with the next video
+  set OBJECT Component.field VALUE the editor's inspector: set a (serialized) field, e.g. ticking a box
   screen | saves | help | quit";
 
     public static int Main(string[] args)
@@ -101,10 +102,22 @@ public static class Program
                 UnityEngine.Input.KeysUp.Clear();
                 return "";
             case "ad": Advertisement.ViewerResult = (ShowResult)Enum.Parse(typeof(ShowResult), a[1], true); return "ad viewer: " + Advertisement.ViewerResult;
+            case "set": Set(Find(a[1]), a[2].Split('.'), string.Join(" ", a.Skip(3))); Engine.Frame(); return "";
             case "screen": return Screen();
             case "saves": return Saves();
             case "help": return Help;
             default: return "unknown command: " + a[0] + " (type help)";
+        }
+    }
+
+    static void Set(GameObject g, string[] path, string value)
+    {
+        object target = g.GetComponents<Component>().First(c => c.GetType().Name == path[0]);
+        for (int i = 1; i < path.Length; i++)
+        {
+            System.Reflection.FieldInfo f = target.GetType().GetField(path[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            if (i < path.Length - 1) { target = f.GetValue(target); continue; }
+            f.SetValue(target, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
         }
     }
 
@@ -141,6 +154,10 @@ public static class Program
                 lines.Add(s);
             }
         }
+        foreach (Cloth c in Engine.Objects.Select(g => g.GetComponent<Cloth>()).Where(c => c != null))
+            lines.Add(c.name + " cloth maxDistance: " + string.Join(" ", c.coefficients.Select(k => k.maxDistance == float.MaxValue ? "inf" : k.maxDistance.ToString("0.##", CultureInfo.InvariantCulture))));
+        foreach (CodeStage.AntiCheat.Examples.ActRotatorExample r in Engine.Objects.Select(g => g.GetComponent<CodeStage.AntiCheat.Examples.ActRotatorExample>()).Where(r => r != null))
+            lines.Add(r.name + " turned to " + r.transform.eulerAngles.y.ToString("0") + " degrees");
         // What the fighters' animators are asked to play (no clips here): the parameters that are set.
         foreach (InputScript f in Engine.Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<InputScript>()).Where(f => f != null))
             lines.Add(f.name + " does: " + string.Join(" ", f.GetComponent<Animator>().Parameters

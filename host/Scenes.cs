@@ -11,7 +11,7 @@ public static partial class Scenes
     static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
     {
         { "Intro", Intro }, { "MainMenu", MainMenu }, { "Ch_Show_Fighter", ShowFighter },
-        { "Challenge", Challenge }, { "Ch_Selection", ChallengeSelectionScene }, { "MMA_GameScene", Fight }, { "Tutorial", Tutorial },
+        { "Challenge", Challenge }, { "Ch_Selection", ChallengeSelectionScene }, { "MMA_GameScene", Fight }, { "Tutorial", Tutorial }, { "ClothEditor", ClothTools },
     };
 
     public static void Register()
@@ -191,6 +191,26 @@ public static partial class Scenes
         LoadLevel loader = Loader(canvas);
         Btn("Fight", canvas, loader.gameObject, "LoadLevelFunc", "MMA_GameScene");
         Btn("Back", canvas, loader.gameObject, "LoadLevelFunc", "MainMenu");
+    }
+
+    /// <summary>The editor tools: a cloth whose coefficients come from a texture, and the rotator example.</summary>
+    static void ClothTools()
+    {
+        GameObject cloth = Obj("Cloth");
+        var mesh = new Mesh { name = "Shorts" };
+        mesh.vertices = Enumerable.Range(0, 4).Select(i => new Vector3(i, 0, 0)).ToArray();
+        mesh.uv = Enumerable.Range(0, 4).Select(i => new Vector2((i + 0.5f) / 4, 0.5f)).ToArray();
+        cloth.AddComponent<SkinnedMeshRenderer>().sharedMesh = mesh;
+        cloth.AddComponent<Cloth>();
+        ClothEditor editor = cloth.AddComponent<ClothEditor>();
+        // The coefficient map: red (distance) rises from left to right.
+        editor.clothUV = new Texture2D(4, 1) { name = "ClothUV" };
+        for (int x = 0; x < 4; x++) editor.clothUV.SetPixel(x, 0, new Color(x / 4f, 0, 0, 1));
+        // Its two memory slots, as the inspector holds them.
+        ClothEditorTools tools = cloth.AddComponent<ClothEditorTools>();
+        var memory = (Array)typeof(ClothEditorTools).GetField("memory", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tools);
+        for (int i = 0; i < memory.Length; i++) memory.SetValue(Activator.CreateInstance(memory.GetType().GetElementType(), true), i);
+        Obj("Rotator").AddComponent<CodeStage.AntiCheat.Examples.ActRotatorExample>();
     }
 
     /// <summary>The challenge ladder: class tabs, eight stage buttons with stars, reset.</summary>

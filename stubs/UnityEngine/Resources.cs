@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's Resources: prefabs are read from plain data files in the game's
 // Resources folder (Fighters.tsv: one fighter a row, its columns the fields of the component
-// named in the header; PrefabMeshes.txt: the parts of the placeholder mesh prefab). All other art
+// named in the header; PrefabMeshes.txt: the parts of the placeholder mesh prefab; <controller>.txt:
+// the default state of each layer of that animator controller). All other art
 // (textures, sprites, animator controllers) is a blank placeholder of the asked type.
 using System;
 using System.Collections.Generic;
