@@ -138,6 +138,8 @@ public static partial class Scenes
         spawn.Head_Player2 = Body(p2, "Head"); spawn.BodyCollider_Player2 = Body(p2, "Body");
         spawn.UpperLegPassiv_Player2_Left = Body(p2, "LeftThigh"); spawn.UpperLegPassiv_Player2_Right = Body(p2, "RightThigh");
         spawn.LowerLegPassiv_Player2_Left = Body(p2, "LeftCalf"); spawn.LowerLegPassiv_Player2_Right = Body(p2, "RightCalf");
+        p1.GetComponent<IK>().lookAtObj = spawn.Head_Player2.transform;
+        p2.GetComponent<IK>().lookAtObj = spawn.HeadPlayer1.transform;
         controller.Player1Collider = new[] { spawn.LeftArmPlayer1, spawn.RightArmPlayer1, spawn.LowerLegLegPlayer1_Left, spawn.LowerLegLegPlayer1_Right };
         controller.Player2Collider = new[] { spawn.LeftArm_Player2, spawn.RightArm_Player2, spawn.LowerLegLeg_Player2_Left, spawn.LowerLegLeg_Player2_Right };
         foreach (GameObject p in new[] { p1, p2 })
@@ -178,10 +180,14 @@ public static partial class Scenes
         // The ring's middle counts the fighters inside it.
         MidPosition middle = Obj("RingMiddle").AddComponent<MidPosition>();
         Collider ring = middle.gameObject.AddComponent<BoxCollider>();
-        foreach (GameObject p in new[] { p1, p2 }) Engine.Contact(ring, Box<CapsuleCollider>(p.name + "_InRing", p, "PlayerTriggerCollider"), true);
+        foreach (GameObject p in new[] { p1, p2 })
+        {
+            p.tag = "PlayerTriggerCollider";
+            Engine.Contact(ring, p.GetComponent<Collider>(), true);
+        }
 
         // Cameras.
-        GameObject cam = named["MainCamera"] = Obj("Main Camera");
+        GameObject cam = named["MainCamera"] = Obj("MainCamera");
         foreach (string alias in new[] { "MainCamGO", "MainCameraGO" }) named[alias] = cam;
         cam.AddComponent<Camera>();
         cam.AddComponent<Animator>();
@@ -235,6 +241,13 @@ public static partial class Scenes
         GameObject attacks = named["AttackBtnsGO"] = named["AttackBtns"] = named["AllButtonsGO"] = named["UI_BtnsGO"] = Obj("AttackButtons", canvas, false, typeof(RectTransform));
         for (int i = 1; i <= 3; i++) named["SuperPunchBtn" + i] = Btn("Super" + i, attacks, p1, "SuperBtn" + i, null, false);
         combo.ComboBtns = new[] { Btn("HighKick", attacks, p1, "HighKick", null, false) };
+        // The attack buttons play their press animation.
+        foreach (GameObject b in combo.ComboBtns.Concat(Enumerable.Range(1, 3).Select(i => named["SuperPunchBtn" + i])))
+        {
+            b.AddComponent<Animator>();
+            b.AddComponent<PressButton>();
+            Wire(b, b, "PressBtn");
+        }
         combo.PlayerHealth = p1.GetComponent<HealthScript>();
         // The AI's health fills Player 1's super bar and hands out the super buttons.
         p2.GetComponent<HealthScript>().KickBarOtherPlayer = Bar("SuperBar", canvas);
@@ -280,6 +293,36 @@ public static partial class Scenes
             "MMA_Coach1", "MMA_Coach2", "MMA_Coach3", "MMA_Coach4" })
             named[a] = Obj(a, null, false, typeof(Animator));
         Sound();
+
+        // Scene effects: the crowd's animators start one after another, the intro's fight sequence on the logo
+        // (switched off by its animation's last event), the arena screens, the cage that lets the camera inside,
+        // the arena view that turns the pixel lights back on, its orbit camera, a 3D logo placed for the screen
+        // and the fire effect that sets a fighter who walks into it on fire.
+        named["Crowd3D"] = Obj("Crowd3D");
+        named["Crowd3D"].AddComponent<Animator>().enabled = false;
+        named["Crowd3D"].AddComponent<DifferentStartAnimator>().StartTime = 1.5f;
+        named["Crowd2D"] = Obj("Crowd2D", null, false);
+        GameObject logo = named["LogoTransitionGO"];
+        logo.AddComponent<MeshRenderer>();
+        logo.AddComponent<SequenzScript>().SquenceMaterial = logo.GetComponent<MeshRenderer>().material;
+        logo.AddComponent<DisableGameObject>();
+        GameObject screens = Obj("ArenaScreens");
+        screens.AddComponent<MeshRenderer>();
+        BaseSquence screen = screens.AddComponent<BaseSquence>();
+        screen.SquenceMaterial = screens.GetComponent<MeshRenderer>().material;
+        screen.SequenceFolder_String = "Arena Seq";
+        Obj("Cage").AddComponent<BoxCollider>().gameObject.AddComponent<CamInside>();
+        cam.tag = "Cam";
+        cam.AddComponent<BoxCollider>();
+        GameObject arena = named["EndingCamArenaView"] = Obj("ArenaViewCam", null, false, typeof(Camera));
+        arena.AddComponent<ActivatePixelLightCount>();
+        arena.AddComponent<TestCamC>().target = p1.transform;
+        Obj("Logo3D").AddComponent<RePosition3D_Object>().transform.position = new Vector3(0, 2, 5);
+        StartFireHim fire = Obj("FireTrap").AddComponent<StartFireHim>();
+        fire.gameObject.AddComponent<BoxCollider>();
+        fire.ToFireGO = Obj("Fire", null, false);
+        fire.FireGO = new[] { Obj("Flames", null, false, typeof(ParticleSystem)) };
+        foreach (GameObject p in new[] { p1, p2 }) p.AddComponent<TriggerSounds>();
 
         // Round points and the win board.
         RoundPoints points = logic.GetComponent<RoundPoints>();

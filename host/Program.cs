@@ -154,6 +154,9 @@ public static class Program
                 lines.Add(s);
             }
         }
+        // What was last heard from each sound source.
+        var heard = Engine.Objects.SelectMany(g => g.GetComponents<AudioSource>()).Where(a => a.LastPlayed != null).Select(a => a.name + ": " + a.LastPlayed.name).ToList();
+        if (heard.Count > 0) lines.Add("sounds: " + string.Join(", ", heard));
         foreach (Cloth c in Engine.Objects.Select(g => g.GetComponent<Cloth>()).Where(c => c != null))
             lines.Add(c.name + " cloth maxDistance: " + string.Join(" ", c.coefficients.Select(k => k.maxDistance == float.MaxValue ? "inf" : k.maxDistance.ToString("0.##", CultureInfo.InvariantCulture))));
         foreach (CodeStage.AntiCheat.Examples.ActRotatorExample r in Engine.Objects.Select(g => g.GetComponent<CodeStage.AntiCheat.Examples.ActRotatorExample>()).Where(r => r != null))

@@ -100,6 +100,22 @@ public static partial class Scenes
         tutorial.GetComponent<Button>().onClick.RemoveAllListeners();
         Wire(tutorial, loader.gameObject, "TutorialSelection", 0);
         Wire(tutorial, loader.gameObject, "LoadLevelFunc", "Tutorial");
+        // The tutorial's lessons: a panel that the Lessons button shows in place of the menu, one button a lesson.
+        GameObject lessons = Obj("Lessons", canvas, false, typeof(RectTransform));
+        lessons.AddComponent<Animator>();
+        lessons.AddComponent<Play_Single_Animation>();
+        GameObject openButton = Btn("Lessons Button", canvas, lessons, "Play_Animation", "PanelIn");
+        GameObject[] menu = { canvas.transform.Find("Quick Fight").gameObject, canvas.transform.Find("Challenges").gameObject, tutorial, openButton };
+        ShowGameObject open = Obj("Show Lessons").AddComponent<ShowGameObject>(), close = Obj("Hide Lessons").AddComponent<ShowGameObject>();
+        open.ShowGameObjectGO = close.HideGameObjectsGO = new[] { lessons };
+        open.HideGameObjectsGO = close.ShowGameObjectGO = menu;
+        Wire(openButton, open.gameObject, "Show");
+        for (int i = 0; i < 8; i++)
+        {
+            GameObject lesson = Btn("Lesson " + (i + 1), lessons, loader.gameObject, "TutorialSelection", i);
+            Wire(lesson, loader.gameObject, "LoadLevelFunc", "Tutorial");
+        }
+        Btn("Lessons Back", lessons, close.gameObject, "Show");
         Options(canvas, null);
         Btn("Exit", canvas, Obj("ExitGame").AddComponent<EXITgame>().gameObject, "ExitGame");
     }

@@ -56,6 +56,7 @@ public class FightTests
         Assert.Equal(5, Anim("Player1").GetInteger("Attack"));
         Game.Run("click HighKick");
         Assert.Equal(15, Anim("Player1").GetInteger("Attack"));
+        Assert.Equal("ButtonPressingAnim", Game.Get<Animator>("HighKick").CurrentState(0));
 
         float life = Health("Player2").life, energy = Health("Player1").energy;
         Game.Run("event Player1 AttackFunction 1");
@@ -77,7 +78,7 @@ public class FightTests
         Assert.Equal("PunchImage", Game.Get<Image>("Super1").sprite.name);
         Assert.True(Health("Player2").CriticalDamageBool);
         Assert.Equal(1, Game.Get<StartScript>("GameLogic").KOPlayer2ThisRound);
-        Assert.True(Game.Get<CameraScript>("Main Camera").CamRotatePlayer2);
+        Assert.True(Game.Get<CameraScript>("MainCamera").CamRotatePlayer2);
     }
 
     [Fact]
@@ -146,7 +147,7 @@ public class FightTests
         for (int i = 0; i < 25 && Game.Find("MiniGame").activeInHierarchy; i++) Game.Run("click Mash");
         Assert.False(Game.Find("MiniGame").activeInHierarchy);
         Game.Run("wait 3", "event Player1 ActivateGroundLogic");
-        Assert.True(Game.Get<CameraScript>("Main Camera").GroundBool);
+        Assert.True(Game.Get<CameraScript>("MainCamera").GroundBool);
         Assert.True(Game.Find("GroundBarBorder").activeInHierarchy);
         float life = Health("Player2").life;
         Game.Run("click GroundPunch");
@@ -167,6 +168,38 @@ public class FightTests
         Game.Run("wait 9");
         Assert.False(rage.RageBool);
         Assert.Equal(1, Health(rage.AIBool ? "Player2" : "Player1").ExtraDamage);
+    }
+
+    [Fact]
+    public void SceneEffectsPlayAtTheirMoments()
+    {
+        Fight();
+        Assert.True(Game.Get<Animator>("Crowd3D").enabled);
+        Assert.Equal("2", Game.Get<MeshRenderer>("LogoTransitionGO").material.mainTexture.name);
+        Game.Run("event LogoTransitionGO DisableGOFunc");
+        Assert.False(Game.Find("LogoTransitionGO").activeSelf);
+        Game.Run("contact Cage MainCamera");
+        Assert.Equal(0.01f, Game.Get<Camera>("MainCamera").nearClipPlane, 3);
+        Game.Run("contact FireTrap Player2");
+        Assert.Equal(10, Anim("Player2").GetInteger("KO"));
+        Assert.True(Game.Get<ParticleSystem>("Flames").isPlaying);
+        KnockOutPlayer2();
+        for (int i = 0; i < 1200 && !Game.Find("ArenaViewCam").activeSelf; i++) Game.Run("frames 1");
+        Game.Run("frames 1");
+        Assert.Equal(2, QualitySettings.pixelLightCount);
+        Assert.InRange(Vector3.Distance(Game.Find("ArenaViewCam").transform.position, Game.Find("Player1").transform.position), 1f, 4f);
+    }
+
+    [Fact]
+    public void TheBellTheFightersAndTheAnnouncerSoundAtTheirMoments()
+    {
+        Fight();
+        Assert.Equal("BoxingBellSound", Game.Get<AudioSource>("Sounds").LastPlayed.name);
+        Game.Run("event Player2 PlayAhSound");
+        Assert.Equal("AhSound", Game.Get<AudioSource>("Player2").LastPlayed.name);
+        KnockOutPlayer2();
+        Game.Run("wait 40");
+        Assert.Equal("KO_Sound_Clip", Game.Get<AudioSource>("Announcer").LastPlayed.name);
     }
 
     [Fact]
@@ -197,6 +230,19 @@ public class FightTests
 
 public class TutorialTests
 {
+    [Fact]
+    public void TheLessonsPanelTakesTheMenusPlaceAndStartsTheChosenLesson()
+    {
+        Game.Start("MainMenu");
+        Game.Run("click Lessons Button");
+        Assert.False(Game.Find("Quick Fight").activeInHierarchy);
+        Assert.Equal("PanelIn", Game.Get<Animator>("Lessons").CurrentState(0));
+        Game.Run("click Lessons Back");
+        Assert.True(Game.Find("Quick Fight").activeInHierarchy);
+        Game.Run("click Lessons Button", "click Lesson 3", "wait 17");
+        Assert.Equal(2, Game.Get<TutorialScript>("Tutorial").LessonInt);
+    }
+
     static TutorialScript Tutorial() { return Game.Get<TutorialScript>("Tutorial"); }
     static void Mash()
     {
