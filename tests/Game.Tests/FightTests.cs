@@ -144,7 +144,7 @@ public class FightTests
         Game.Get<Controller>("GameLogic").GroundFunction();
         Assert.True(Game.Find("MiniGame").activeInHierarchy);
         Assert.Equal(206, Anim("Player1").GetInteger("SubmissionInt"));
-        for (int i = 0; i < 25 && Game.Find("MiniGame").activeInHierarchy; i++) Game.Run("click Mash");
+        Mash();
         Assert.False(Game.Find("MiniGame").activeInHierarchy);
         Game.Run("wait 3", "event Player1 ActivateGroundLogic");
         Assert.True(Game.Get<CameraScript>("MainCamera").GroundBool);
@@ -154,6 +154,19 @@ public class FightTests
         Assert.NotEqual(0, Anim("Player1").GetInteger("GroundInt"));
         Game.Run("event Player1 Player1GroundAttack 1");
         Assert.True(Health("Player2").life < life);
+
+        // A submission: the hold's mini-game is mashed until the opponent gives up.
+        for (int i = 0; i < 20 && Health("Player2").life > 0; i++)
+        {
+            Game.Run("event Player1 Submission1", "wait 3.2");
+            Mash();
+            Game.Run("wait 4");
+        }
+        Assert.True(Game.Get<Ending>("GameLogic").WinnerBySubmission);
+    }
+    internal static void Mash()
+    {
+        for (int i = 0; i < 40 && Game.Find("MiniGame").activeInHierarchy; i++) Game.Run("click Mash");
     }
 
     [Fact]
@@ -244,10 +257,6 @@ public class TutorialTests
     }
 
     static TutorialScript Tutorial() { return Game.Get<TutorialScript>("Tutorial"); }
-    static void Mash()
-    {
-        for (int i = 0; i < 40 && Game.Find("MiniGame").activeInHierarchy; i++) Game.Run("click Mash");
-    }
 
     [Fact]
     public void TheTutorialIsFollowedStepByStepAndThenNotShownAgain()
@@ -270,13 +279,13 @@ public class TutorialTests
         for (int i = 0; i < 100 && Tutorial().LessonInt == 5; i++) Game.Run("wait 5");
         Assert.Equal(6, Tutorial().LessonInt);
         Game.Get<Controller>("GameLogic").GroundFunction();
-        Mash();
+        FightTests.Mash();
         Game.Run("wait 3", "event Player1 ActivateGroundLogic", "event Player1 Submission2 1");
-        Mash();
+        FightTests.Mash();
         Assert.Equal(7, Tutorial().LessonInt);
         Game.Run("wait 3");
         Game.Get<Controller>("GameLogic").ClinchFunction();
-        Mash();
+        FightTests.Mash();
         Game.Run("wait 5");
         Assert.Equal(1, ObscuredPrefs.GetInt("TutorialVisited"));
         Game.Run("wait 3");
