@@ -1,6 +1,7 @@
 // The fight scene (MMA_GameScene), built in code as the Unity scene holds it: the game logic object
 // with its scripts, the two fighters with their hit boxes and body colliders, the cameras, the HUD,
-// the ground and mini-game buttons, the rage objects, the ending and the win board.
+// the ground and mini-game buttons, the rage objects, the ending and the win board; the Tutorial scene is
+// the same fight with the tutorial's steps.
 using System;
 using System.Collections.Generic;
 using System.Linq;
