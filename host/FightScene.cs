@@ -19,11 +19,13 @@ public static partial class Scenes
         return i;
     }
 
-    static T Box<T>(string name, GameObject parent, string tag) where T : Collider
+    /// <summary>A tagged collider on a part of a fighter.</summary>
+    static GameObject Box(string name, GameObject parent, string tag)
     {
         GameObject g = Obj(name, parent);
         g.tag = tag;
-        return g.AddComponent<T>();
+        g.AddComponent<CapsuleCollider>();
+        return g;
     }
 
     /// <summary>A fighter: animator, physics, health, input, facing and ground game; the AI's scripts on Player 2.</summary>
@@ -106,14 +108,14 @@ public static partial class Scenes
         // SpawnScript hangs them on the fighter's bones.
         HitScript Hit(GameObject owner, GameObject other, string part)
         {
-            HitScript h = Box<CapsuleCollider>(owner.name + "_" + part, owner, "Untagged").gameObject.AddComponent<HitScript>();
+            HitScript h = Box(owner.name + "_" + part, owner, "Untagged").AddComponent<HitScript>();
             h.InputScript = owner.GetComponent<InputScript>();
             h.otherHealthScript = other.GetComponent<HealthScript>();
             h.AI_Bool = owner == p2;
             h.AudioSource = owner.GetComponent<AudioSource>();
             return h;
         }
-        GameObject Body(GameObject owner, string part) { return Box<CapsuleCollider>(owner.name + "_" + part, owner, owner == p1 ? "BodyP1" : "BodyP2").gameObject; }
+        GameObject Body(GameObject owner, string part) { return Box(owner.name + "_" + part, owner, owner == p1 ? "BodyP1" : "BodyP2"); }
         foreach (GameObject p in new[] { p1, p2 })
         {
             GameObject other = p == p1 ? p2 : p1;

@@ -205,12 +205,13 @@ namespace UnityEngine
         public void ResetTrigger(string n) { parameters.Remove(n); }
         public IReadOnlyDictionary<string, object> Parameters { get { return parameters; } }
 
+        string[] DefaultStates { get { return runtimeAnimatorController ? runtimeAnimatorController.DefaultStates : new string[0]; } }
         public void Play(string state) { Play(state, -1, 0); }
         public void Play(string state, int layer) { Play(state, layer, 0); }
         public void Play(string state, int layer, float normalizedTime)
         {
             // No layer given: the layer that holds the state (known here for the default states), else the base layer.
-            if (layer < 0) layer = Math.Max(0, Array.IndexOf(runtimeAnimatorController ? runtimeAnimatorController.DefaultStates : new string[0], state));
+            if (layer < 0) layer = Math.Max(0, Array.IndexOf(DefaultStates, state));
             states[layer] = state;
             stateTimes[layer] = normalizedTime;
         }
@@ -227,8 +228,7 @@ namespace UnityEngine
         public string CurrentState(int layer)
         {
             if (states.TryGetValue(layer, out string s)) return s;
-            string[] d = runtimeAnimatorController ? runtimeAnimatorController.DefaultStates : new string[0];
-            return layer < d.Length ? d[layer] : null;
+            return layer < DefaultStates.Length ? DefaultStates[layer] : null;
         }
         /// <summary>Back to the default state, with no parameter set.</summary>
         public void Rebind() { parameters.Clear(); states.Clear(); stateTimes.Clear(); }
