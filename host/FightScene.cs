@@ -251,7 +251,6 @@ public static partial class Scenes
             b.AddComponent<PressButton>();
             Wire(b, b, "PressBtn");
         }
-        combo.PlayerHealth = p1.GetComponent<HealthScript>();
         // The AI's health fills Player 1's super bar and hands out the super buttons.
         p2.GetComponent<HealthScript>().KickBarOtherPlayer = Bar("SuperBar", canvas);
         p2.GetComponent<HealthScript>().GroundBarImage = Bar("GroundBar", canvas);

@@ -8,7 +8,6 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta = new Vector2(100, 100);
-        public Vector2 anchoredPosition;
     }
 }
 
@@ -32,7 +31,6 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize = 14;
     }
     public class Image : Graphic
     {
@@ -43,9 +41,5 @@ namespace UnityEngine.UI
     {
         public bool interactable = true;
         public Events.UnityEvent onClick = new Events.UnityEvent();
-    }
-    public class Slider : Behaviour
-    {
-        public float value, minValue, maxValue = 1;
     }
 }

@@ -14,7 +14,6 @@ namespace UnityEngine
     public class AudioClip : Object { }
     public class Texture : Object { public int width = 1, height = 1; }
     public class Sprite : Object { }
-    public class Shader : Object { }
 
     public class Texture2D : Texture
     {
@@ -37,7 +36,6 @@ namespace UnityEngine
     {
         public readonly Dictionary<string, object> Properties = new Dictionary<string, object>();
         public Color color = Color.white;
-        public Shader shader;
         public Material() { }
         public Material(Material source) { name = source.name; color = source.color; Properties = new Dictionary<string, object>(source.Properties); }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
@@ -45,7 +43,6 @@ namespace UnityEngine
         public Texture GetTexture(string prop) { return Properties.TryGetValue(prop, out object v) ? v as Texture : null; }
         public void SetFloat(string prop, float v) { Properties[prop] = v; }
         public float GetFloat(string prop) { return Properties.TryGetValue(prop, out object v) && v is float f ? f : 0; }
-        public void SetColor(string prop, Color c) { Properties[prop] = c; }
     }
 
     public class Mesh : Object
@@ -59,7 +56,6 @@ namespace UnityEngine
         public bool enabled = true;
         public Material[] materials = { new Material() };
         public Material material { get { return materials[0]; } set { materials[0] = value; } }
-        public Material sharedMaterial { get { return materials[0]; } set { materials[0] = value; } }
         internal override void OnCloned() { materials = materials.Select(m => m == null ? null : new Material(m)).ToArray(); }
     }
     public class MeshRenderer : Renderer { }
@@ -96,7 +92,6 @@ namespace UnityEngine
     {
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
     }
 
     public class AnimationCurve
@@ -107,17 +102,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60, nearClipPlane = 0.3f, farClipPlane = 1000, depth;
-        public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
-    }
-
-    public enum LightType { Spot, Directional, Point }
-    public enum LightShadows { None, Hard, Soft }
-    public class Light : Behaviour
-    {
-        public float intensity = 1;
-        public Color color = Color.white;
-        public LightShadows shadows;
+        public float nearClipPlane = 0.3f;
     }
 
     [Flags]
@@ -128,47 +113,35 @@ namespace UnityEngine
     }
     public class Rigidbody : Component
     {
-        public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
+        public bool isKinematic, useGravity = true, freezeRotation;
         public RigidbodyConstraints constraints;
-        public Vector3 velocity, angularVelocity;
-        public float mass = 1, drag;
-        public void AddForce(Vector3 force) { velocity += force / mass; }
-        public void MovePosition(Vector3 p) { transform.position = p; }
     }
 
     public class Collider : Component
     {
         public bool enabled = true, isTrigger;
     }
-    public class CapsuleCollider : Collider { public float radius = 0.5f, height = 2; public Vector3 center; }
-    public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
-    public class SphereCollider : Collider { public float radius = 0.5f; public Vector3 center; }
+    public class CapsuleCollider : Collider { }
+    public class BoxCollider : Collider { }
 
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
         public float volume = 1, pitch = 1;
-        public bool mute, loop, playOnAwake = true;
+        public bool mute, loop;
         /// <summary>The clip last started on this source (Play or PlayOneShot).</summary>
         public AudioClip LastPlayed;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = clip != null; LastPlayed = clip; }
+        public void Play() { LastPlayed = clip; }
         public void PlayOneShot(AudioClip c) { LastPlayed = c; }
         public void PlayOneShot(AudioClip c, float volumeScale) { LastPlayed = c; }
-        public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
     }
 
-    public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
-    public enum HumanBodyBones { Hips, Head, LeftHand, RightHand }
-    public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely }
 
     public struct AnimatorStateInfo
     {
         internal string state;
         public float normalizedTime;
         public bool IsName(string name) { return state == name || state != null && state.EndsWith("." + name); }
-        public int fullPathHash { get { return state == null ? 0 : state.GetHashCode(); } }
     }
 
     /// <summary>Parameters and the current state of each layer; Play moves a layer to a state. No clips.</summary>
@@ -177,19 +150,15 @@ namespace UnityEngine
         internal Dictionary<string, object> parameters = new Dictionary<string, object>();
         internal Dictionary<int, string> states = new Dictionary<int, string>();
         internal Dictionary<int, float> stateTimes = new Dictionary<int, float>();
-        internal Dictionary<int, float> layerWeights = new Dictionary<int, float>();
         public RuntimeAnimatorController runtimeAnimatorController;
         public Avatar avatar;
         public float speed = 1;
-        public bool applyRootMotion;
-        public AnimatorCullingMode cullingMode;
 
         internal override void OnCloned()
         {
             parameters = new Dictionary<string, object>(parameters);
             states = new Dictionary<int, string>(states);
             stateTimes = new Dictionary<int, float>(stateTimes);
-            layerWeights = new Dictionary<int, float>(layerWeights);
         }
         internal void Advance(float dt) { foreach (int l in stateTimes.Keys.ToList()) stateTimes[l] += dt * speed; }
 
@@ -201,8 +170,6 @@ namespace UnityEngine
         public float GetFloat(string n) { return Get<float>(n); }
         public void SetInteger(string n, int v) { parameters[n] = v; }
         public int GetInteger(string n) { return Get<int>(n); }
-        public void SetTrigger(string n) { parameters[n] = true; }
-        public void ResetTrigger(string n) { parameters.Remove(n); }
         public IReadOnlyDictionary<string, object> Parameters { get { return parameters; } }
 
         string[] DefaultStates { get { return runtimeAnimatorController ? runtimeAnimatorController.DefaultStates : new string[0]; } }
@@ -215,8 +182,6 @@ namespace UnityEngine
             states[layer] = state;
             stateTimes[layer] = normalizedTime;
         }
-        public void CrossFade(string state, float duration) { Play(state); }
-        public void CrossFade(string state, float duration, int layer) { Play(state, layer); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
         {
             return new AnimatorStateInfo
@@ -232,17 +197,11 @@ namespace UnityEngine
         }
         /// <summary>Back to the default state, with no parameter set.</summary>
         public void Rebind() { parameters.Clear(); states.Clear(); stateTimes.Clear(); }
-        public void SetLayerWeight(int layer, float w) { layerWeights[layer] = w; }
-        public float GetLayerWeight(int layer) { return layerWeights.TryGetValue(layer, out float w) ? w : layer == 0 ? 1 : 0; }
+        public void SetLayerWeight(int layer, float w) { }
         public void SetLookAtWeight(float w) { }
         public void SetLookAtWeight(float w, float body, float head, float eyes = 0, float clamp = 0.5f) { }
         public Vector3 bodyPosition { get { return transform.position; } }
         public Quaternion bodyRotation { get { return transform.rotation; } }
         public void SetLookAtPosition(Vector3 p) { }
-        public void SetIKPositionWeight(AvatarIKGoal g, float w) { }
-        public void SetIKRotationWeight(AvatarIKGoal g, float w) { }
-        public void SetIKPosition(AvatarIKGoal g, Vector3 p) { }
-        public void SetIKRotation(AvatarIKGoal g, Quaternion r) { }
-        public Transform GetBoneTransform(HumanBodyBones b) { return transform; }
     }
 }

@@ -28,7 +28,7 @@ namespace UnityEngine
         /// <summary>Unloads the scene and builds the named one; its objects get Awake and OnEnable once all are made.</summary>
         public static void LoadScene(string name)
         {
-            foreach (GameObject g in Objects.Where(g => g.transform.parent == null && !g.keep).ToList()) DestroyNow(g);
+            foreach (GameObject g in Objects.Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
             contacts.RemoveAll(c => !c.Item1 || !c.Item2);
             Coroutines.RemoveAll(c => !c.owner);
             Timers.RemoveAll(t => t.owner != null && !t.owner);
@@ -45,10 +45,8 @@ namespace UnityEngine
         /// <summary>Runs one frame of the player loop.</summary>
         public static void Frame()
         {
-            Time.unscaledDeltaTime = FrameTime;
             Time.deltaTime = FrameTime * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.realtimeSinceStartup += FrameTime;
             Time.frameCount++;
             foreach (MonoBehaviour b in Live())
                 if (!b.started) { b.started = true; Call(b, "Start", null); }

@@ -25,7 +25,6 @@ namespace UnityEngine
         public override bool Equals(object o) { return o is Object u ? this == u : o == null && IsNull(this); }
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
-        public int GetInstanceID() { return base.GetHashCode(); }
         internal object RawCopy() { return MemberwiseClone(); }
 
         public static Object Instantiate(Object original) { return Engine.Clone(original, null); }
@@ -44,24 +43,12 @@ namespace UnityEngine
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { if (!IsNull(obj)) Engine.Schedule(t, () => Engine.DestroyNow(obj)); }
         public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) Engine.DestroyNow(obj); }
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject g = target as GameObject ?? (target as Component)?.gameObject;
-            if (g != null) g.transform.root.gameObject.keep = true;
-        }
-        public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
-        public static T[] FindObjectsOfType<T>() where T : Object
-        {
-            return Engine.Objects.Where(g => g.activeInHierarchy)
-                .SelectMany(g => typeof(T) == typeof(GameObject) ? new Object[] { g } : g.components.Cast<Object>())
-                .OfType<T>().ToArray();
-        }
     }
 
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool activeSelfValue = true, keep;
+        internal bool activeSelfValue = true;
         public string tag = "Untagged";
         public int layer;
         public Transform transform { get; private set; }
@@ -107,44 +94,19 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed); }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type && !c.destroyed); }
         public T[] GetComponents<T>() { return components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray(); }
-        public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>(false).FirstOrDefault(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-        {
-            var list = new List<T>();
-            Collect(transform, list, includeInactive);
-            return list.ToArray();
-        }
-        static void Collect<T>(Transform t, List<T> list, bool inactive)
-        {
-            if (!inactive && !t.gameObject.activeInHierarchy) return;
-            list.AddRange(t.gameObject.GetComponents<T>());
-            foreach (Transform c in t.children.ToArray()) Collect(c, list, inactive);
-        }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        public void SendMessage(string methodName) { SendMessage(methodName, null); }
+        public void SendMessage(string methodName, object value)
         {
-            if (!Engine.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+            if (!Engine.Send(this, methodName, value)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
         public static GameObject Find(string name)
         {
             return Engine.Objects.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            return Engine.Objects.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
-        }
     }
-
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
     public class Component : Object
     {
@@ -156,11 +118,8 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
         public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions o) { gameObject.SendMessage(methodName, value, o); }
         // Deep-copies a component's own internal state after Instantiate has copied its fields.
         internal virtual void OnCloned() { }
     }
@@ -179,7 +138,6 @@ namespace UnityEngine
                 if (awoken && gameObject.activeInHierarchy) Engine.Send(this, value ? "OnEnable" : "OnDisable", null);
             }
         }
-        public bool isActiveAndEnabled { get { return enabledValue && gameObject.activeInHierarchy; } }
     }
 
     public class Coroutine
@@ -207,24 +165,11 @@ namespace UnityEngine
             MethodInfo m = Engine.FindMethod(GetType(), methodName, value == null ? 0 : 1);
             return StartCoroutine((IEnumerator)m.Invoke(this, value == null ? null : new[] { value }));
         }
-        public void StopCoroutine(IEnumerator routine) { Engine.Coroutines.RemoveAll(c => c.stack.Contains(routine)); }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-        public void StopCoroutine(string methodName)
-        {
-            Engine.Coroutines.RemoveAll(c => c.owner == this && c.stack.Any(e => e.GetType().Name.Contains("<" + methodName + ">")));
-        }
         public void StopAllCoroutines() { foreach (var c in Engine.Coroutines.Where(c => c.owner == this)) c.done = true; }
         public void Invoke(string methodName, float time)
         {
             Engine.Schedule(time, () => { if (this) Engine.Call(this, methodName, null); }, this, methodName);
         }
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            Engine.Schedule(time, () => { if (this) { Engine.Call(this, methodName, null); InvokeRepeating(methodName, repeatRate, repeatRate); } }, this, methodName);
-        }
-        public void CancelInvoke() { Engine.Timers.RemoveAll(t => t.owner == this); }
-        public void CancelInvoke(string methodName) { Engine.Timers.RemoveAll(t => t.owner == this && t.method == methodName); }
-        public bool IsInvoking(string methodName) { return Engine.Timers.Any(t => t.owner == this && t.method == methodName); }
         public static void print(object message) { Debug.Log(message); }
     }
 
@@ -236,12 +181,9 @@ namespace UnityEngine
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public bool allowSceneActivation = true;
     }
 }

@@ -10,10 +10,9 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float deltaTime, unscaledDeltaTime, time, realtimeSinceStartup;
+        public static float deltaTime, time;
         public static float timeScale = 1;
         public static int frameCount;
-        public static float fixedDeltaTime { get { return deltaTime; } }
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
@@ -21,19 +20,16 @@ namespace UnityEngine
     {
         public Vector2 position;
         public TouchPhase phase;
-        public int fingerId;
-        public Vector2 deltaPosition;
     }
-    public enum KeyCode { None, Space, Escape, Return }
+    public enum KeyCode { None, Space, Escape }
 
     /// <summary>Input as the host sets it for the coming frame.</summary>
     public static class Input
     {
         public static readonly List<Touch> Touches = new List<Touch>();
-        public static readonly HashSet<string> KeysDown = new HashSet<string>(), KeysHeld = new HashSet<string>(), KeysUp = new HashSet<string>();
+        public static readonly HashSet<string> KeysDown = new HashSet<string>(), KeysUp = new HashSet<string>();
         public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
         public static bool MouseHeld;
-        public static Vector3 mousePosition;
 
         public static int touchCount { get { return Touches.Count; } }
         public static Touch GetTouch(int index) { return Touches[index]; }
@@ -42,8 +38,6 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode k) { return KeysDown.Contains(Key(k)); }
         public static bool GetKeyUp(string k) { return KeysUp.Contains(k); }
         public static bool GetKeyUp(KeyCode k) { return KeysUp.Contains(Key(k)); }
-        public static bool GetKey(string k) { return KeysHeld.Contains(k); }
-        public static bool GetKey(KeyCode k) { return KeysHeld.Contains(Key(k)); }
         public static float GetAxis(string axis) { return Axes.TryGetValue(axis, out float v) ? v : 0; }
         public static bool GetMouseButton(int button) { return MouseHeld; }
     }
@@ -51,8 +45,7 @@ namespace UnityEngine
     public static class Screen
     {
         public static int width = 1280, height = 720;
-        public static bool fullScreen = true;
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+        public static void SetResolution(int w, int h, bool full) { width = w; height = h; }
     }
 
     /// <summary>Saved keys and values in one file in the save folder.</summary>
@@ -90,26 +83,16 @@ namespace UnityEngine
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int def) { return int.TryParse(Get("playerprefs.txt", key), out int v) ? v : def; }
         public static void SetInt(string key, int value) { Set("playerprefs.txt", key, value.ToString()); }
-        public static float GetFloat(string key, float def = 0) { return float.TryParse(Get("playerprefs.txt", key), out float v) ? v : def; }
-        public static void SetFloat(string key, float value) { Set("playerprefs.txt", key, value.ToString("R")); }
-        public static string GetString(string key, string def = "") { return Get("playerprefs.txt", key) ?? def; }
-        public static void SetString(string key, string value) { Set("playerprefs.txt", key, value); }
-        public static bool HasKey(string key) { return Get("playerprefs.txt", key) != null; }
-        public static void DeleteAll() { Write("playerprefs.txt", new Dictionary<string, string>()); }
-        public static void Save() { }
     }
 
-    public enum RuntimePlatform { Android, IPhonePlayer, LinuxPlayer }
     public static class Application
     {
         public static bool isPlaying = true;
         public static bool Quitting;
-        public static RuntimePlatform platform = RuntimePlatform.Android;
         public static string persistentDataPath { get { return PlayerPrefs.Folder; } }
         public static void Quit() { Quitting = true; Debug.Log("Application.Quit"); }
         public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
         public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
-        public static string loadedLevelName { get { return Engine.SceneName; } }
     }
 
     public static class Debug
@@ -117,7 +100,6 @@ namespace UnityEngine
         /// <summary>Where log lines go; the host prints them.</summary>
         public static Action<string> Output = Console.WriteLine;
         public static void Log(object message) { Output(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Output("Warning: " + message); }
         public static void LogError(object message) { Output("Error: " + message); }
         public static void LogException(Exception e) { Output("Exception: " + e); }
     }
@@ -125,18 +107,11 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int pixelLightCount = 4;
-        static int level = 2;
-        public static ShadowQuality shadows = ShadowQuality.All;
-        public static int GetQualityLevel() { return level; }
-        public static void SetQualityLevel(int index) { level = index; }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = index; }
     }
-    public enum ShadowQuality { Disable, HardOnly, All }
 
     public static class AudioListener
     {
         public static float volume = 1;
-        public static bool pause;
     }
 
     public struct RaycastHit
@@ -170,7 +145,6 @@ namespace UnityEngine
     public sealed class DisallowMultipleComponent : Attribute { }
     public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
     public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
-    public sealed class ExecuteInEditMode : Attribute { }
 }
 
 namespace UnityEngine.SceneManagement

@@ -102,7 +102,7 @@ public class OwnClassTests
     }
 
     [Fact]
-    public void RoundControlsShowWhileFightingAndComboButtonsLockWithoutEnergy()
+    public void RoundControlsShowWhileFightingAndComboButtonsShowAtTheRoundsStart()
     {
         JoyStickShow show = null;
         ComboBarsScript combo = null;
@@ -111,24 +111,17 @@ public class OwnClassTests
             show = new GameObject("JoystickShow").AddComponent<JoyStickShow>();
             show.ShowGO = new GameObject("Joystick");
             combo = new GameObject("ComboBars").AddComponent<ComboBarsScript>();
-            combo.PlayerHealth = new GameObject("Player1").AddComponent<HealthScript>();
             var button = new GameObject("Super Punch");
-            button.AddComponent<Button>();
             button.SetActive(false);
             combo.ComboBtns = new[] { button };
         });
         Game.Run("frames 1");
         Assert.False(show.ShowGO.activeSelf);
         show.Playing_Bool = true;
-        combo.PlayerHealth.energy = 10;
         combo.ShowComboBtns();
         Game.Run("frames 1");
         Assert.True(show.ShowGO.activeSelf);
         Assert.True(combo.ComboBtns[0].activeSelf);
-        Assert.False(combo.ComboBtns[0].GetComponent<Button>().interactable);
-        combo.PlayerHealth.energy = 60;
-        Game.Run("frames 1");
-        Assert.True(combo.ComboBtns[0].GetComponent<Button>().interactable);
     }
 
     [Fact]
