@@ -344,6 +344,7 @@ public static partial class Scenes
         named["Big_CelebrationGO"] = ending.BigCelebrationShow[0];
         board.ControllerGO = Loader(board.gameObject).gameObject;
         Btn("Continue", board.gameObject, board.ControllerGO, "LoadLevelFunc", "MainMenu");
+        Btn("Restart", board.gameObject, Obj("ExitGame").AddComponent<EXITgame>().gameObject, "RestartLevel");
 
         if (tutorial)
         {

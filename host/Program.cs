@@ -29,6 +29,7 @@ public static class Program
         Debug.Output = Console.WriteLine;
         Scenes.Register();
         Engine.LoadScene(args.Length > 0 ? args[0] : "Intro");
+        Engine.Frame();
         Console.WriteLine("Scene: " + Engine.SceneName + "   (type help for the commands)");
         string line;
         while (!Application.Quitting && (line = Console.ReadLine()) != null)

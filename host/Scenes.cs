@@ -12,6 +12,7 @@ public static partial class Scenes
     {
         { "Intro", Intro }, { "MainMenu", MainMenu }, { "Ch_Show_Fighter", ShowFighter },
         { "Challenge", Challenge }, { "Ch_Selection", ChallengeSelectionScene }, { "MMA_GameScene", Fight }, { "Tutorial", Tutorial }, { "ClothEditor", ClothTools },
+        { "Add_Coins", () => Obj("Add_Coins").AddComponent<Add_Coins>() }, { "Reset_ES2", () => Obj("Reset_ES2").AddComponent<Reset_ES2>() },
     };
 
     public static void Register()
@@ -196,7 +197,8 @@ public static partial class Scenes
         ads.Boost_Sequence_Panel = panel;
         ads.ASK_Boost_Border_GO = Obj("AskForBoosts", canvas, false, typeof(RectTransform));
         Label("Ask", ads.ASK_Boost_Border_GO, "No boosts left: watch a video for 5 more?");
-        Btn("Watch Video", ads.ASK_Boost_Border_GO, ads.gameObject, "ShowUnityVideo", false);
+        ads.ASK_Boost_Border_GO.AddComponent<DisableGameObject>();
+        Wire(Btn("Watch Video", ads.ASK_Boost_Border_GO, ads.gameObject, "ShowUnityVideo", false), ads.ASK_Boost_Border_GO, "DisableGOFunc");
 
         Btn("P1 Left", canvas, s.gameObject, "Player1SwipeL");
         Btn("P1 Right", canvas, s.gameObject, "Player1SwipeR");
@@ -238,13 +240,18 @@ public static partial class Scenes
         c.LoadLevelGO = Loader(canvas).gameObject;
         c.gameObject.AddComponent<LoadLevel>();
         string[] classes = { "LW", "MW", "HW", "Rumble" };
+        // Tabs unchosen and stages locked, as the script leaves them, until a class is shown.
         c.ChallengeImages = classes.Select(n => Btn(n + " Tab", canvas, c.gameObject, "ChangeGameMode", n + "_Challenge").GetComponent<Image>()).ToArray();
+        foreach (Image tab in c.ChallengeImages) tab.color = Color.gray;
         for (int i = 0; i < 8; i++)
         {
             GameObject stage = Btn("Stage " + (i + 1), canvas, c.gameObject, "StartChallenge", i);
-            stage.AddComponent<Animator>();
+            stage.AddComponent<Animator>().enabled = false;
+            stage.GetComponent<Image>().color = new Color(0.5f, 0.5f, 0.5f, 0.7f);
+            stage.GetComponent<Button>().enabled = false;
             c.Challenge_Btns_List.Add(stage);
             c.Stars_List.Add(Picture("Star " + (i + 1), stage).gameObject);
+            c.Stars_List[i].GetComponent<Image>().enabled = false;
         }
         bool reward(FighterStats f) { return f.ChallengeUnlock; }
         c.Challange_Fighters_LW = Roster(f => f.weightclass == FighterStats.WeightClass.Lightweight && !reward(f));

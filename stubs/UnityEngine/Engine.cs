@@ -188,7 +188,7 @@ namespace UnityEngine
                 args[0] = Convert.ChangeType(arg, m.GetParameters()[0].ParameterType);
             object result;
             try { result = m.Invoke(target, args); }
-            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); return true; }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException, target, name); return true; }
             if (result is IEnumerator routine && target is MonoBehaviour mb) mb.StartCoroutine(routine);
             return true;
         }
@@ -223,7 +223,7 @@ namespace UnityEngine
                 IEnumerator top = c.stack.Peek();
                 bool more;
                 try { more = top.MoveNext(); }
-                catch (Exception e) { Debug.LogException(e); c.done = true; return; }
+                catch (Exception e) { Debug.LogException(e, c.owner, top.GetType().Name.Split('<', '>')[1]); c.done = true; return; }
                 if (!more) { c.stack.Pop(); continue; }
                 object v = top.Current;
                 if (v is IEnumerator nested) { c.stack.Push(nested); continue; }

@@ -101,7 +101,11 @@ namespace UnityEngine
         public static Action<string> Output = Console.WriteLine;
         public static void Log(object message) { Output(message == null ? "Null" : message.ToString()); }
         public static void LogError(object message) { Output("Error: " + message); }
-        public static void LogException(Exception e) { Output("Exception: " + e); }
+        /// <summary>One line, as the engine's console shows it: the exception, and the script and message it came from.</summary>
+        public static void LogException(Exception e, Object context, string message)
+        {
+            Output(e.GetType().Name + ": " + e.Message + " (" + context.GetType().Name + "." + message + ")");
+        }
     }
 
     public static class QualitySettings

@@ -120,6 +120,10 @@ public class FightTests
         Game.Run("wait 40");
         Assert.Equal(0, ObscuredPrefs.GetInt("Shown_Ads"));
         Assert.Contains("(video ad", log);
+        Game.Run("click Restart", "wait 17");
+        Assert.Equal("MMA_GameScene", Engine.SceneName);
+        Assert.False(Game.Get<Ending>("GameLogic").KO_Bool);
+        Assert.True(Game.Get<Controller>("GameLogic").enabled);
     }
 
     [Fact]

@@ -21,11 +21,15 @@ public class MenuTests
     public void MenuButtonsLoadTheirScenesAndExitQuits()
     {
         Game.Start("MainMenu");
+        string log = "";
+        Debug.Output = line => log += line + "\n";
         Game.Run("click Exit");
         Assert.True(Application.Quitting);
         Game.Run("click Challenges");
         Assert.Equal("Challenge", Engine.SceneName);
         Assert.Equal(1, PlayerPrefs.GetInt("LastScene"));
+        // A fresh save has no class for the ladder: the script's exception reads as one line.
+        Assert.Equal("IOException: ES2: no data saved at Current_GameMode.txt?tag=Name (ChallengeScript.Start)\n", log.Substring(log.IndexOf("IOException")));
     }
 
     [Fact]
@@ -66,5 +70,14 @@ public class MenuTests
         Assert.True(ES2.Exists("ALL_MY_FIGHTERS.txt?tag=Konor"));
         Assert.True(ES2.Exists("ALL_MY_FIGHTERS.txt?tag=Stipe"));
         Assert.False(ES2.Exists("ALL_MY_FIGHTERS.txt?tag=Ronda"));
+        // The tool scenes: one adds coins, the other wipes every save.
+        Game.Run("frames 1");
+        Engine.LoadScene("Add_Coins");
+        Game.Run("frames 1");
+        Assert.Equal(100000, ObscuredPrefs.GetInt("Coins"));
+        Engine.LoadScene("Reset_ES2");
+        Game.Run("frames 1");
+        Assert.Equal(0, ObscuredPrefs.GetInt("Coins"));
+        Assert.False(ES2.Exists("ALL_MY_FIGHTERS.txt?tag=Konor"));
     }
 }

@@ -50,7 +50,9 @@ public class SelectionTests
     {
         QuickFight();
         Game.Run("click Get Boosts", "ad skipped", "click Watch Video", "wait 1");
+        Assert.False(Game.Find("AskForBoosts").activeSelf);
         Assert.Equal(0, ObscuredPrefs.GetInt("Boosts"));
+        Game.Run("click Get Boosts");
         Game.Run("ad finished", "click Watch Video", "wait 1");
         Assert.Equal(5, ObscuredPrefs.GetInt("Boosts"));
         Assert.Equal("5", Game.Text("Boosts"));
@@ -84,6 +86,8 @@ public class SelectionTests
     {
         Game.Start("MainMenu");
         Game.Run("click Quick Fight", "click Back", "click Challenges");
+        // No class chosen yet: every stage is locked.
+        Assert.Contains("[Stage 1] (locked) RGBA(0.50, 0.50, 0.50, 0.70)", Game.Run("screen"));
         Game.Run("click MW Tab", "frames 1");
         Assert.Equal("Ch_Selection", Engine.SceneName);
         Assert.Equal("Nick", Game.Text("P1 Name"));
