@@ -42,7 +42,7 @@ public static partial class Scenes
         g.AddComponent<LookAtScript>();
         g.AddComponent<Tackle>().AiBool = ai;
         g.AddComponent<IK>();
-        if (ai) { g.AddComponent<AICombat>(); g.AddComponent<AIMovement>(); }
+        if (ai) { g.AddComponent<AICombat>().enabled = false; g.AddComponent<AIMovement>().enabled = false; }
         return g;
     }
 
@@ -59,7 +59,9 @@ public static partial class Scenes
         StartScript start = logic.AddComponent<StartScript>();
         start.TutorialBool = tutorial;
         start.WarmingUpList.AddRange(new[] { 1, 2, 3, 4, 5 });
+        // What StartScript.EnableALL switches on at the bell is built off.
         Controller controller = logic.AddComponent<Controller>();
+        controller.enabled = false;
         TouchScript touch = logic.AddComponent<TouchScript>();
         touch.TutorialBool = tutorial;
         touch.enabled = false;
@@ -78,8 +80,8 @@ public static partial class Scenes
         // The fighters, in reach of each other in the ring.
         GameObject p1 = named["Player1"] = Boxer("Player1", false, new Vector3(0, 1.01f, -0.6f));
         GameObject p2 = named["Player2"] = Boxer("Player2", true, new Vector3(0, 1.01f, 0.6f));
-        foreach (string alias in new[] { "Player1GO", "Player_1", "OtherOpponent" }) named[alias] = p1;
-        foreach (string alias in new[] { "Player2GO", "Player_2", "OtherPlayer" }) named[alias] = p2;
+        foreach (string alias in new[] { "Player1GO", "Player_1", "OtherOpponent", "OtherPlayer" }) named[alias] = p1;
+        foreach (string alias in new[] { "Player2GO", "Player_2" }) named[alias] = p2;
         foreach (GameObject p in new[] { p1, p2 })
         {
             GameObject other = p == p1 ? p2 : p1;
@@ -145,6 +147,8 @@ public static partial class Scenes
         p2.GetComponent<IK>().lookAtObj = spawn.HeadPlayer1.transform;
         controller.Player1Collider = new[] { spawn.LeftArmPlayer1, spawn.RightArmPlayer1, spawn.LowerLegLegPlayer1_Left, spawn.LowerLegLegPlayer1_Right };
         controller.Player2Collider = new[] { spawn.LeftArm_Player2, spawn.RightArm_Player2, spawn.LowerLegLeg_Player2_Left, spawn.LowerLegLeg_Player2_Right };
+        // The life and energy bars, inside the border that StartScript shows at the bell.
+        GameObject border = named["BigPlayerBorderGO"] = Obj("PlayerBorder", canvas, true, typeof(RectTransform));
         foreach (GameObject p in new[] { p1, p2 })
         {
             HealthScript h = p.GetComponent<HealthScript>();
@@ -156,8 +160,8 @@ public static partial class Scenes
             h.IntervalRegen = 0.5f;
             h.OnceCutBool = new bool[5];
             h.CutsTexture = Enumerable.Range(1, 5).Select(i => Resources.Load<Texture>("Cuts/" + i)).ToArray();
-            h.StaminaRegenerationCruve = new AnimationCurve();
-            GameObject hud = Obj(s + " HUD", canvas, true, typeof(RectTransform));
+            h.StaminaRegenerationCruve = new AnimationCurve(new Keyframe(0, 0.5f), new Keyframe(1, 1));
+            GameObject hud = Obj(s + " HUD", border, true, typeof(RectTransform));
             h.LifeBar = Bar(s + " LifeBar", hud);
             h.HealthBGBorder = Bar(s + " RecoveryBar", hud);
             h.EnergyBar = Bar(s + " EnergyBar", hud);
@@ -241,6 +245,16 @@ public static partial class Scenes
         JoyStickShow show = Obj("JoystickShow", canvas).AddComponent<JoyStickShow>();
         show.ShowGO = Picture("Movement", joystick).gameObject;
         start.JoystickShowS = show;
+        // The direction buttons beside the joystick: held down, Player 1 steps that way; let go, the step ends.
+        string[] directions = { "Forward", "Backward", "Up", "Down" };
+        for (int i = 0; i < 4; i++)
+        {
+            GameObject step = Obj("Step " + directions[i], joystick, true, typeof(RectTransform), typeof(Image), typeof(Button));
+            SendInput send = step.AddComponent<SendInput>();
+            send.Controller = controller;
+            send.SendEndInt = i;
+            Held[step] = new[] { "ZControllerP2", "ZControllerP" };
+        }
         GameObject attacks = named["AttackBtnsGO"] = named["AttackBtns"] = named["AllButtonsGO"] = named["UI_BtnsGO"] = Obj("AttackButtons", canvas, false, typeof(RectTransform));
         for (int i = 1; i <= 3; i++) named["SuperPunchBtn" + i] = Btn("Super" + i, attacks, p1, "SuperBtn" + i, null, false);
         combo.ComboBtns = new[] { Btn("HighKick", attacks, p1, "HighKick", null, false) };
@@ -251,16 +265,26 @@ public static partial class Scenes
             b.AddComponent<PressButton>();
             Wire(b, b, "PressBtn");
         }
+        // Now and then a takedown button shows up among the attack buttons.
+        RandomGround randomGround = logic.AddComponent<RandomGround>();
+        randomGround.Interval = 5;
+        randomGround.RandomRangePercentage = 25;
+        randomGround.GroundBtnGO = Btn("Takedown", attacks, logic, "GroundTakeDowns", null, false);
         // The AI's health fills Player 1's super bar and hands out the super buttons.
         p2.GetComponent<HealthScript>().KickBarOtherPlayer = Bar("SuperBar", canvas);
-        p2.GetComponent<HealthScript>().GroundBarImage = Bar("GroundBar", canvas);
-        GameObject ground = named["GroundBtns1"] = named["Activ_Ground_Bar"] = Obj("GroundButtons", canvas, false, typeof(RectTransform));
+        // The ground bar's border holds the top player's and the bottom player's buttons.
+        GameObject groundBorder = named["GroundBarGO"] = Obj("GroundBarBorder", canvas, false, typeof(RectTransform));
+        p2.GetComponent<HealthScript>().GroundBarImage = Bar("GroundBar", groundBorder);
+        GameObject ground = named["GroundBtns1"] = named["Activ_Ground_Bar"] = Obj("GroundButtons", groundBorder, false, typeof(RectTransform));
         Btn("GroundPunch", ground, p1, "RegularAttacks");
         named["SuperBunchBtn1"] = named["SuperGroundBtn1"] = Btn("Elbow", ground, p1, "ElbowGround");
         named["SuperBunchBtn2"] = named["SuperGroundBtn2"] = Btn("HammerSlam", ground, p1, "HammerSlamGroundF");
         named["SuperBunchBtn3"] = named["SuperGroundBtn3"] = Btn("Submission", ground, p1, "RandomSubmission");
-        named["GroundBtns2"] = named["Passiv_Ground_Bar"] = named["AllGround_PassivGO"] = Obj("GroundDefence", canvas, false, typeof(RectTransform));
-        named["GroundBarGO"] = Obj("GroundBarBorder", canvas, false, typeof(RectTransform));
+        GameObject defence = named["GroundBtns2"] = named["Passiv_Ground_Bar"] = named["AllGround_PassivGO"] = named["GroundButtons"]
+            = Obj("GroundDefence", groundBorder, false, typeof(RectTransform));
+        // Player 2's Tackle is the one that knows when Player 1 lies at the bottom (ActivateGroundLogic).
+        Btn("GroundPunchBottom", defence, p2, "RegularAttacks");
+        for (int i = 1; i <= 3; i++) named["SuperGroundBtn" + i + "_Passiv"] = named["SuperPassivBtn" + i] = Btn("Escape" + i, defence, p1, "Submission2", i, false);
         CornerMiniGame mini = Obj("MiniGame", canvas, true, typeof(RectTransform)).AddComponent<CornerMiniGame>();
         named["CornerMiniGame"] = named["MiniGameGO"] = named["MiniGameBarBorderGO"] = mini.gameObject;
         mini.ProgressBarImg = Picture("MiniGameBar", mini.gameObject);

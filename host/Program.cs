@@ -14,6 +14,7 @@ public static class Program
     public const string Help = @"Commands (names are the objects' names in the scene):
   frames N | wait SECONDS          run the game
   click BUTTON                     press a button (runs what is wired to it)
+  press BUTTON | letgo BUTTON      hold a button down | let go of it (the direction buttons)
   event OBJECT METHOD [ARG]        an animation event: SendMessage on OBJECT
   contact A B | part A B           trigger contact between A and B begins | ends
   stick X Y | release              hold the Movement joystick at X,Y (-1..1) | let go
@@ -22,6 +23,7 @@ public static class Program
   key K                            press a key for one frame
   ad finished|skipped|failed       what the ad viewer does with the next video
   set OBJECT Component.field VALUE the editor's inspector: set a (serialized) field, e.g. ticking a box
+  state OBJECT LAYER STATE         the animator controller moves OBJECT's layer into STATE
   screen | saves | help | quit";
 
     public static int Main(string[] args)
@@ -75,6 +77,14 @@ public static class Program
                 // A scene it loads gets its first frame (its scripts' Start) before the screen is read.
                 if (Engine.SceneName != scene) Engine.Frame();
                 return "";
+            case "press":
+            case "letgo":
+                GameObject held = Find(string.Join(" ", a.Skip(1)));
+                if (!held.activeInHierarchy || !Scenes.Held.ContainsKey(held)) return held.name + " can't be pressed now";
+                Engine.Send(held, Scenes.Held[held][a[0] == "press" ? 0 : 1], null);
+                Engine.Frame();
+                return "";
+            case "state": Find(a[1]).GetComponent<Animator>().Play(string.Join(" ", a.Skip(3)), int.Parse(a[2])); Engine.Frame(); return "";
             case "event":
                 Engine.Send(Find(a[1]), a[2], a.Length > 3 ? string.Join(" ", a.Skip(3)) : null);
                 return "";

@@ -22,10 +22,14 @@ public static partial class Scenes
         Engine.SceneBuilder = name =>
         {
             if (!builders.TryGetValue(name, out Action build)) return false;
+            Held.Clear();
             build();
             return true;
         };
     }
+
+    /// <summary>Buttons that act while held: the message sent when pressed down, then the one sent when let go.</summary>
+    public static readonly Dictionary<GameObject, string[]> Held = new Dictionary<GameObject, string[]>();
 
     // ---- helpers ----
     static GameObject Obj(string name, GameObject parent = null, bool active = true, params Type[] types)

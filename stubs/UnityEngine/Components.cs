@@ -94,10 +94,26 @@ namespace UnityEngine
         public void Play() { isPlaying = true; }
     }
 
+    public struct Keyframe
+    {
+        public float time, value;
+        public Keyframe(float time, float value) { this.time = time; this.value = value; }
+    }
+
+    /// <summary>A curve through its keys, linear between them and flat outside; no keys gives 0.</summary>
     public class AnimationCurve
     {
-        public AnimationCurve() { }
-        public float Evaluate(float t) { return t; }
+        readonly Keyframe[] keys;
+        public AnimationCurve(params Keyframe[] keys) { this.keys = keys.OrderBy(k => k.time).ToArray(); }
+        public float Evaluate(float t)
+        {
+            if (keys.Length == 0) return 0;
+            int i = Array.FindIndex(keys, k => k.time >= t);
+            if (i < 0) return keys[keys.Length - 1].value;
+            if (i == 0) return keys[0].value;
+            Keyframe a = keys[i - 1], b = keys[i];
+            return a.value + (b.value - a.value) * (t - a.time) / (b.time - a.time);
+        }
     }
 
     public class Camera : Behaviour

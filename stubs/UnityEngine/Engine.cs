@@ -24,6 +24,9 @@ namespace UnityEngine
         /// <summary>The scenes in the build, in build order.</summary>
         public static readonly List<string> BuildScenes = new List<string>();
         public static float FrameTime = 1f / 30f;
+        /// <summary>FixedUpdate runs once for each fixed step of game time, with deltaTime the step while it runs.</summary>
+        public const float FixedStep = 0.02f;
+        static float fixedTime;
 
         /// <summary>Unloads the scene and builds the named one; its objects get Awake and OnEnable once all are made.</summary>
         public static void LoadScene(string name)
@@ -50,7 +53,11 @@ namespace UnityEngine
             Time.frameCount++;
             foreach (MonoBehaviour b in Live())
                 if (!b.started) { b.started = true; Call(b, "Start", null); }
-            foreach (MonoBehaviour b in Live()) Call(b, "FixedUpdate", null);
+            float frameDelta = Time.deltaTime;
+            Time.deltaTime = FixedStep;
+            for (; fixedTime + FixedStep <= Time.time; fixedTime += FixedStep)
+                foreach (MonoBehaviour b in Live()) Call(b, "FixedUpdate", null);
+            Time.deltaTime = frameDelta;
             foreach (MonoBehaviour b in Live()) Call(b, "Update", null);
             foreach (Timer t in Timers.Where(t => t.at <= Time.time).ToList())
                 if (Timers.Remove(t)) t.action();

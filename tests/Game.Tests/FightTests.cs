@@ -8,7 +8,7 @@ using Xunit;
 
 public class FightTests
 {
-    static void Fight(string player1 = "Konor", string player2 = "Nick", string mode = "QuickFight", Action saves = null)
+    static void Fight(string player1 = "Konor", string player2 = "Nick", string mode = "QuickFight", Action saves = null, float walkIn = 17)
     {
         Game.Start("MMA_GameScene", () =>
         {
@@ -18,7 +18,7 @@ public class FightTests
             ES2.Save(mode, "Current_GameMode.txt?tag=Name");
             saves?.Invoke();
         });
-        Game.Run("wait 17");
+        Game.Run("wait " + walkIn);
     }
     static HealthScript Health(string player) { return Game.Get<HealthScript>(player); }
     static Animator Anim(string player) { return Game.Get<Animator>(player); }
@@ -36,7 +36,14 @@ public class FightTests
     [Fact]
     public void FightStartsWithTheSavedFightersSpendsTheBoostsAndShowsTheHud()
     {
-        Fight("Konor", "Nick", saves: () => ES2.Save(10, "Konor.txt?tag=Boosts"));
+        Fight("Konor", "Nick", saves: () => ES2.Save(10, "Konor.txt?tag=Boosts"), walkIn: 10);
+        // Nothing of the fight moves before the bell, and the bars are hidden.
+        Assert.False(Game.Get<AICombat>("Player2").enabled);
+        Assert.False(Game.Get<Controller>("GameLogic").enabled);
+        Assert.False(Game.Find("P1 LifeBar").activeInHierarchy);
+        Assert.Equal(0, Anim("Player2").GetInteger("Attack"));
+        Game.Run("wait 7");
+        Assert.True(Game.Find("P1 LifeBar").activeInHierarchy);
         Assert.Equal("Mac", Game.Text("P1 Name"));
         Assert.Equal(6820, Health("Player1").StartLife, 0);
         Assert.Equal(0, ES2.Load<int>("Konor.txt?tag=Boosts"));
@@ -66,6 +73,19 @@ public class FightTests
         Assert.True(Health("Player1").energy < energy);
         Assert.Equal(1, Game.Get<InputScript>("Player1").TotalPunches);
         Assert.Equal(1, Anim("Player2").GetInteger("Passiv"));
+
+        // Kicks spend the energy; it comes back from 0.
+        Game.Run("contact Player1_RightLeg Player2_Body");
+        for (int i = 0; i < 3; i++) Game.Run("event Player1 AttackFunction 15");
+        Assert.Equal(0, Health("Player1").energy);
+        Game.Run("wait 1");
+        Assert.True(Health("Player1").energy > 10);
+
+        // A direction button held down steps forward; let go, the step ends.
+        Game.Run("press Step Forward");
+        Assert.True(Anim("Player1").GetBool("ForwardBool"));
+        Game.Run("letgo Step Forward");
+        Assert.False(Anim("Player1").GetBool("ForwardBool"));
     }
 
     [Fact]
@@ -85,6 +105,7 @@ public class FightTests
     public void TheAiAttacksBlocksAndItsPunchesHurtPlayer1()
     {
         Fight();
+        Assert.Equal(1.2f, Game.Get<AIMovement>("Player2").Distance, 2);
         for (int i = 0; i < 300 && Anim("Player2").GetInteger("Attack") == 0; i++) Game.Run("frames 1");
         Assert.NotEqual(0, Anim("Player2").GetInteger("Attack"));
         float life = Health("Player1").life;
@@ -93,6 +114,16 @@ public class FightTests
         Game.Get<AICombat>("Player2").Blockchance = 100;
         Game.Run("event Player1 HeadBlockBool");
         Assert.True(Anim("Player2").GetBool("BlockUp"));
+
+        // The AI takes Player 1 down; from the bottom, punches earn an escape, and the mash gets him up.
+        Game.Run("key z", "wait 5", "event Player2 ActivateGroundLogic");
+        Assert.True(Game.Find("GroundPunchBottom").activeInHierarchy);
+        for (int i = 0; i < 10 && !Game.Find("Escape1").activeInHierarchy; i++) Game.Run("click GroundPunchBottom", "event Player1 Player1GroundAttack 1");
+        Game.Run("click Escape1");
+        Mash();
+        Game.Run("wait 3");
+        Assert.Equal(500, Anim("Player1").GetInteger("SubmissionInt"));
+        Assert.False(Game.Find("GroundPunchBottom").activeInHierarchy);
     }
 
     [Fact]
@@ -145,9 +176,10 @@ public class FightTests
     public void ATakedownMashedThroughTakesTheFightToTheGround()
     {
         Fight();
-        Game.Get<Controller>("GameLogic").GroundFunction();
+        for (int i = 0; i < 20 && !Game.Find("Takedown").activeInHierarchy; i++) Game.Run("wait 5");
+        Game.Run("click Takedown");
         Assert.True(Game.Find("MiniGame").activeInHierarchy);
-        Assert.Equal(206, Anim("Player1").GetInteger("SubmissionInt"));
+        Assert.Equal(204, Anim("Player1").GetInteger("SubmissionInt"));
         Mash();
         Assert.False(Game.Find("MiniGame").activeInHierarchy);
         Game.Run("wait 3", "event Player1 ActivateGroundLogic");
@@ -160,7 +192,7 @@ public class FightTests
         Assert.True(Health("Player2").life < life);
 
         // A submission: the hold's mini-game is mashed until the opponent gives up.
-        for (int i = 0; i < 20 && Health("Player2").life > 0; i++)
+        for (int i = 0; i < 30 && !Game.Get<Ending>("GameLogic").WinnerBySubmission; i++)
         {
             Game.Run("event Player1 Submission1", "wait 3.2");
             Mash();
