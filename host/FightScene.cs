@@ -66,7 +66,8 @@ public static partial class Scenes
         touch.TutorialBool = tutorial;
         touch.enabled = false;
         RoundTimer timer = logic.AddComponent<RoundTimer>();
-        timer.SpeedTime = 2.5f;
+        // The tutorial's clock stands still.
+        timer.SpeedTime = tutorial ? 0 : 2.5f;
         timer.TimeInt = 5;
         timer.enabled = false;
         logic.AddComponent<RoundPoints>();
@@ -238,7 +239,7 @@ public static partial class Scenes
         }
 
         // HUD: round clock, joystick, attack and super buttons, ground buttons, mini-game bar, rage, options, banner.
-        timer.RoundTimerText = Label("Clock", canvas, "5:00");
+        timer.RoundTimerText = Label("Clock", canvas, "5:00", !tutorial);
         timer.RoundsText = Label("Round", canvas, "Round: 1");
         named["TimerGO"] = timer.RoundTimerText.gameObject;
         GameObject joystick = named["JoyStickGO"] = Obj("Joystick", canvas, false, typeof(RectTransform));

@@ -1,8 +1,10 @@
 /*
  * The tutorial's steps. Each lesson asks the player for a few moves; each call below is the player
  * doing one of them. When all moves of a lesson are done the next lesson's hint is shown, and the
- * fighters' tutorial flags are set for it. TutorialChoosen picks the lesson to start at. After the
- * last lesson TutorialVisited is saved and the main menu is loaded.
+ * fighters' tutorial flags are set for it. TutorialChoosen picks the lesson to start at. A lesson
+ * that ends in a knock-out or on the ground goes on in a new fight: TutorialChoosen is saved and the
+ * Tutorial scene loaded again. After the last lesson TutorialVisited is saved and the main menu is
+ * loaded.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -27,7 +29,7 @@ public class TutorialScript : MonoBehaviour {
 		new string[] {"Block"},
 		new string[] {"Critical"},
 		new string[] {"Rage"},
-		new string[] {"TakeDown", "GroundPunches", "GroundEnd"},
+		new string[] {"TakeDown", "GroundPunches"},
 		new string[] {"Clinch", "ClinchEnd"}
 	};
 	string[] Lesson_Hints = {
@@ -37,9 +39,11 @@ public class TutorialScript : MonoBehaviour {
 		"Hold the joystick and touch with a second finger to block a punch.",
 		"Keep hitting your opponent until he is in critical state.",
 		"Wait for the rage: your punches hurt twice as much while it lasts.",
-		"Take your opponent down, punch him on the ground and get back up.",
+		"Take your opponent down: press the takedown button and mash to bring him to the ground.",
 		"Push your opponent into the clinch and fight out of it."
 	};
+	// The lessons after which the fight can't go on as it is: the knock-out, the ground.
+	int[] New_Fight_After = {4, 6};
 
 	void Start () {
 		LessonInt = Mathf.Clamp (ObscuredPrefs.GetInt ("TutorialChoosen"), 0, Lesson_Steps.Length - 1);
@@ -52,7 +56,8 @@ public class TutorialScript : MonoBehaviour {
 		TouchScriptS.No_BigSwipeBool = LessonInt == 0;
 		TouchScriptS.No_Tutorial_Punches = LessonInt < 2;
 		Player1Health.CountBlocking_Tutorial = LessonInt == 3;
-		Player2Health.TutorialBool_Critical = LessonInt < 4;
+		// Only the critical lesson lets the opponent fall into the critical state (and be knocked out).
+		Player2Health.TutorialBool_Critical = LessonInt != 4;
 	}
 
 	void Step (string StepName) {
@@ -66,16 +71,24 @@ public class TutorialScript : MonoBehaviour {
 		LessonInt++;
 		if (LessonInt < Lesson_Steps.Length) {
 			ShowLesson ();
+			if (System.Array.IndexOf (New_Fight_After, LessonInt - 1) >= 0) {
+				NewFight ();
+			}
 		} else {
 			HintText.text = "Well done! You are ready for the octagon.";
 			ObscuredPrefs.SetInt ("TutorialVisited", 1);
-			StartCoroutine (BackToMenu ());
+			StartCoroutine (LoadAfter ("MainMenu"));
 		}
 	}
 
-	IEnumerator BackToMenu () {
+	void NewFight () {
+		ObscuredPrefs.SetInt ("TutorialChoosen", LessonInt);
+		StartCoroutine (LoadAfter ("Tutorial"));
+	}
+
+	IEnumerator LoadAfter (string Scene) {
 		yield return new WaitForSeconds (2f);
-		SceneManager.LoadScene ("MainMenu");
+		SceneManager.LoadScene (Scene);
 	}
 
 	public void RecieveResult_Moevemnt_Forward_1 () { Step ("Forward"); }
@@ -91,7 +104,14 @@ public class TutorialScript : MonoBehaviour {
 	public void Tutorial_UpperCut () { Step ("Uppercut"); }
 	public void TutorialBodyPunches () { Step ("BodyPunch"); }
 	public void RecievesBlocks () { Step ("Block"); }
-	public void CriticalEventEnd () { Step ("Critical"); }
+	public void CriticalEventEnd () {
+		int Lesson = LessonInt;
+		Step ("Critical");
+		// A knock-out in another lesson ends the fight as well: that lesson starts again in a new one.
+		if (Lesson == LessonInt) {
+			NewFight ();
+		}
+	}
 	public void Reset_Rage_Event () { Step ("Rage"); }
 	public void FreezeTutorial_TakeDown () { Step ("TakeDown"); }
 	public void FreezeTutorial_Ground_PunchesHints () { Step ("GroundPunches"); }

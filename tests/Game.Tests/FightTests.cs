@@ -295,36 +295,68 @@ public class TutorialTests
     static TutorialScript Tutorial() { return Game.Get<TutorialScript>("Tutorial"); }
 
     [Fact]
-    public void TheTutorialIsFollowedStepByStepAndThenNotShownAgain()
+    public void TheTutorialIsFollowedFromAFreshBootToItsEndAndThenNotShownAgain()
     {
-        Game.Start("MainMenu", () => UnityEngine.Random.InitState(7));
-        Game.Run("click Tutorial", "wait 17");
+        Game.Start("Intro", () => UnityEngine.Random.InitState(7));
+        Game.Run("wait 1", "wait 17");
         Assert.Equal("Tutorial", Engine.SceneName);
-        foreach (string move in new[] { "Forward", "Backward", "Left", "Right" }) Game.Run("event Player1 Tutorial_Send_MoveString " + move);
-        Assert.Equal(1, Tutorial().LessonInt);
-        Game.Run("stick -1 0", "wait 0.3", "release");
-        foreach (string move in new[] { "ForwardBig", "RightBig", "LeftBig" }) Game.Run("event Player1 Tutorial_Send_MoveString " + move);
+        // Lessons 1 and 2: steps with the joystick, each reported by its step's animation (the big step back by the touch input).
+        foreach (string[] step in new[] { new[] { "0.5 0", "Forward" }, new[] { "-0.5 0", "Backward" }, new[] { "0 0.5", "Left" }, new[] { "0 -0.5", "Right" },
+            new[] { "1 0", "ForwardBig" }, new[] { "-1 0", null }, new[] { "0 -1", "RightBig" }, new[] { "0 1", "LeftBig" } })
+        {
+            Game.Run("stick " + step[0], "wait 0.3");
+            if (step[1] != null) Game.Run("event Player1 Tutorial_Send_MoveString " + step[1]);
+        }
+        Game.Run("release");
         Assert.Equal(2, Tutorial().LessonInt);
+        // Lesson 3: a tap and three swipes.
         Game.Run("tap 900 400", "swipe 700 400 900 400", "swipe 800 300 800 600", "swipe 800 600 800 300");
         Assert.Equal(3, Tutorial().LessonInt);
-        Game.Run("stick 0 0", "hold 900 400", "contact Player2_RightHand Player1_Head", "event Player2 AttackFunction 4", "lift", "release");
+        // Lesson 4: a punch blocked with the joystick held and a second finger on the screen.
+        Game.Run("stick 0 0", "hold 900 400", "contact Player2_RightHand Player1_Head", "event Player2 AttackFunction 4", "lift", "release",
+            "part Player2_RightHand Player1_Head");
         Assert.Equal(4, Tutorial().LessonInt);
+        // Lesson 5 ends in a knock-out: the next lesson starts in a new fight, where hits count again.
         Game.Run("contact Player1_LeftHand Player2_Head");
-        for (int i = 0; i < 80 && Tutorial().LessonInt == 4; i++) Game.Run("event Player1 AttackFunction 1", "frames 2");
+        for (int i = 0; i < 120 && Tutorial().LessonInt == 4; i++) Punch();
+        Game.Run("wait 3", "wait 17");
         Assert.Equal(5, Tutorial().LessonInt);
-        for (int i = 0; i < 100 && Tutorial().LessonInt == 5; i++) Game.Run("wait 5");
+        float life = Game.Get<HealthScript>("Player2").life;
+        Game.Run("contact Player1_LeftHand Player2_Head");
+        Punch();
+        Assert.True(Game.Get<HealthScript>("Player2").life < life);
+        // Lesson 6: the rage comes and goes.
+        for (int i = 0; i < 60 && Tutorial().LessonInt == 5; i++) Game.Run("wait 5");
         Assert.Equal(6, Tutorial().LessonInt);
-        Game.Get<Controller>("GameLogic").GroundFunction();
+        // Lesson 7: the takedown button, mashed through to the ground; the clinch lesson starts standing, in a new fight.
+        for (int i = 0; i < 60 && !Game.Find("Takedown").activeInHierarchy; i++) Game.Run("wait 5");
+        Game.Run("click Takedown");
         FightTests.Mash();
-        Game.Run("wait 3", "event Player1 ActivateGroundLogic", "event Player1 Submission2 1");
-        FightTests.Mash();
+        Game.Run("wait 3", "event Player1 ActivateGroundLogic", "wait 3", "wait 17");
         Assert.Equal(7, Tutorial().LessonInt);
-        Game.Run("wait 3");
-        Game.Get<Controller>("GameLogic").ClinchFunction();
+        // Lesson 8: hits earn super buttons; the clinch one pushes into the clinch, and mashing fights out of it.
+        Game.Run("contact Player1_LeftHand Player2_Head");
+        bool clinch = false;
+        for (int i = 0; i < 600 && !clinch; i++)
+        {
+            Punch();
+            foreach (string super in new[] { "Super1", "Super2", "Super3" })
+            {
+                Image button = Game.Get<Image>(super);
+                if (clinch || !button.gameObject.activeInHierarchy || button.sprite.name == "GroundImage") continue;
+                clinch = button.sprite.name == "ClinchImage";
+                Game.Run("click " + super);
+            }
+        }
+        Game.Run("part Player1_LeftHand Player2_Head");
         FightTests.Mash();
         Game.Run("wait 5");
         Assert.Equal(1, ObscuredPrefs.GetInt("TutorialVisited"));
         Game.Run("wait 3");
         Assert.Equal("MainMenu", Engine.SceneName);
+        Engine.LoadScene("Intro");
+        Game.Run("wait 1");
+        Assert.Equal("MainMenu", Engine.SceneName);
     }
+    static void Punch() { Game.Run("event Player1 AttackFunction 1", "frames 2"); }
 }

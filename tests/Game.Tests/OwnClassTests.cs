@@ -9,7 +9,7 @@ using Xunit;
 public class OwnClassTests
 {
     [Fact]
-    public void TutorialPunchesMoveThePunchLessonOnAndTheLastStepSavesTheVisit()
+    public void TutorialPunchesMoveThePunchLessonOn()
     {
         TutorialScript tutorial = null;
         Tutorial_Send send = null;
@@ -35,20 +35,8 @@ public class OwnClassTests
         Assert.Contains("block", tutorial.HintText.text);
 
         // A step of another lesson does nothing.
-        tutorial.END_Ground();
-        Assert.Equal(3, tutorial.LessonInt);
-        tutorial.RecievesBlocks();
-        tutorial.CriticalEventEnd();
-        tutorial.Reset_Rage_Event();
-        tutorial.FreezeTutorial_TakeDown();
-        tutorial.FreezeTutorial_Ground_PunchesHints();
-        tutorial.END_Ground();
         tutorial.FreezeTutorial_Clinch();
-        Assert.Equal(0, ObscuredPrefs.GetInt("TutorialVisited"));
-        tutorial.EndOf_Clinch_Event_Tutorial();
-        Assert.Equal(1, ObscuredPrefs.GetInt("TutorialVisited"));
-        Game.Run("wait 2.5");
-        Assert.Equal("MainMenu", Engine.SceneName);
+        Assert.Equal(3, tutorial.LessonInt);
     }
 
     [Fact]
