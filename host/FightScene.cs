@@ -216,7 +216,7 @@ public static partial class Scenes
         start.Ring_Mesh.materials = new[] { new Material() };
         for (int i = 1; i <= 3; i++)
         {
-            GameObject replay = named["ReplayCamGO" + i] = named["ReplayCam" + i] = Obj("ReplayCam" + i, null, false);
+            GameObject replay = named["ReplayCamGO" + i] = named["ReplayCam" + i] = Obj("ReplayCam" + i, null, false, typeof(Camera));
             replay.AddComponent<Animator>(); replay.AddComponent<ColorCorrectionCurves>();
             ReplayCams rc = replay.AddComponent<ReplayCams>();
             rc.Player1 = p1; rc.Player2 = p2; rc.Player1Head = spawn.HeadPlayer1; rc.Player2Head = spawn.Head_Player2;
@@ -318,7 +318,7 @@ public static partial class Scenes
         // Animated objects of the intro, the corner break and the ending.
         foreach (string a in new[] { "LogoTransitionGO", "EndingFlashingUI", "BoxingLogo", "EndingCam1GO", "LastCamGO", "VeryLastCamAngle",
             "MMA_Coach1", "MMA_Coach2", "MMA_Coach3", "MMA_Coach4" })
-            named[a] = Obj(a, null, false, typeof(Animator));
+            named[a] = Obj(a, null, false, a.Contains("Cam") ? new[] { typeof(Animator), typeof(Camera) } : new[] { typeof(Animator) });
         Sound();
 
         // Scene effects: the crowd's animators start one after another, the intro's fight sequence on the logo
@@ -326,7 +326,9 @@ public static partial class Scenes
         // the arena view that turns the pixel lights back on, its orbit camera, a 3D logo placed for the screen
         // and the fire effect that sets a fighter who walks into it on fire.
         named["Crowd3D"] = Obj("Crowd3D");
-        named["Crowd3D"].AddComponent<Animator>().enabled = false;
+        Animator crowd = named["Crowd3D"].AddComponent<Animator>();
+        crowd.runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Crowd");
+        crowd.enabled = false;
         named["Crowd3D"].AddComponent<DifferentStartAnimator>().StartTime = 1.5f;
         named["Crowd2D"] = Obj("Crowd2D", null, false);
         GameObject logo = named["LogoTransitionGO"];

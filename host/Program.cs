@@ -160,11 +160,23 @@ public static class Program
             {
                 string s = g.name + " <" + (i.sprite ? i.sprite.name : "image") + ">";
                 if (i.fillAmount < 1) s += " fill " + i.fillAmount.ToString("0.00");
-                if (g.transform is RectTransform r && g.name.EndsWith("Bar")) s += " width " + r.sizeDelta.x.ToString("0");
+                // The mini-game's bar fills upward; the others grow to the side.
+                if (g.transform is RectTransform r && g.name.EndsWith("Bar")) s += g.name == "MiniGameBar" ? " height " + r.sizeDelta.y.ToString("0") : " width " + r.sizeDelta.x.ToString("0");
                 if (i.color != Color.white) s += " " + i.color;
                 lines.Add(s);
             }
         }
+        // The cameras that show the scene (a camera inside another one's object draws on top of it), and the pixel lights.
+        var cameras = Engine.Objects.Where(g => g.activeInHierarchy && g.GetComponent<Camera>() is Camera c && c.enabled && (g.transform.parent == null || !g.transform.parent.gameObject.GetComponent<Camera>()))
+            .Select(g => g.name + " at " + g.transform.position + " facing " + g.transform.forward + " near " + g.GetComponent<Camera>().nearClipPlane.ToString("0.00", CultureInfo.InvariantCulture)).ToList();
+        if (cameras.Count > 0) lines.Add("cameras: " + string.Join(", ", cameras) + "; pixel lights " + QualitySettings.pixelLightCount);
+        // What the other animators were asked to play, and whether they are on; the textures that scripts put on renderers.
+        var animators = Engine.Objects.Where(g => g.activeInHierarchy && !g.GetComponent<InputScript>() && g.GetComponent<Animator>() is Animator a && a.CurrentState(0) != null)
+            .Select(g => g.name + " " + g.GetComponent<Animator>().CurrentState(0) + (g.GetComponent<Animator>().enabled ? " (on)" : " (off)")).ToList();
+        if (animators.Count > 0) lines.Add("animators: " + string.Join(", ", animators));
+        var textures = Engine.Objects.Where(g => g.activeInHierarchy && g.GetComponent<MeshRenderer>() is MeshRenderer m && m.material.mainTexture)
+            .Select(g => g.name + " " + g.GetComponent<MeshRenderer>().material.mainTexture.name).ToList();
+        if (textures.Count > 0) lines.Add("textures: " + string.Join(", ", textures));
         // What was last heard from each sound source.
         var heard = Engine.Objects.SelectMany(g => g.GetComponents<AudioSource>()).Where(a => a.LastPlayed != null).Select(a => a.name + ": " + a.LastPlayed.name).ToList();
         if (heard.Count > 0) lines.Add("sounds: " + string.Join(", ", heard));
