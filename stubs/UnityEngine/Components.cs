@@ -143,7 +143,7 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1, pitch = 1;
+        public float volume = 1;
         public bool mute, loop;
         /// <summary>The clip last started on this source (Play or PlayOneShot).</summary>
         public AudioClip LastPlayed;
@@ -156,7 +156,6 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal string state;
-        public float normalizedTime;
         public bool IsName(string name) { return state == name || state != null && state.EndsWith("." + name); }
     }
 
@@ -165,7 +164,6 @@ namespace UnityEngine
     {
         internal Dictionary<string, object> parameters = new Dictionary<string, object>();
         internal Dictionary<int, string> states = new Dictionary<int, string>();
-        internal Dictionary<int, float> stateTimes = new Dictionary<int, float>();
         public RuntimeAnimatorController runtimeAnimatorController;
         public Avatar avatar;
         public float speed = 1;
@@ -174,9 +172,7 @@ namespace UnityEngine
         {
             parameters = new Dictionary<string, object>(parameters);
             states = new Dictionary<int, string>(states);
-            stateTimes = new Dictionary<int, float>(stateTimes);
         }
-        internal void Advance(float dt) { foreach (int l in stateTimes.Keys.ToList()) stateTimes[l] += dt * speed; }
 
         T Get<T>(string n) { return parameters.TryGetValue(n, out object v) && v is T t ? t : default(T); }
         public void SetBool(string n, bool v) { parameters[n] = v; }
@@ -189,22 +185,16 @@ namespace UnityEngine
         public IReadOnlyDictionary<string, object> Parameters { get { return parameters; } }
 
         string[] DefaultStates { get { return runtimeAnimatorController ? runtimeAnimatorController.DefaultStates : new string[0]; } }
-        public void Play(string state) { Play(state, -1, 0); }
-        public void Play(string state, int layer) { Play(state, layer, 0); }
-        public void Play(string state, int layer, float normalizedTime)
+        public void Play(string state) { Play(state, -1); }
+        public void Play(string state, int layer)
         {
             // No layer given: the layer that holds the state (known here for the default states), else the base layer.
             if (layer < 0) layer = Math.Max(0, Array.IndexOf(DefaultStates, state));
             states[layer] = state;
-            stateTimes[layer] = normalizedTime;
         }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
         {
-            return new AnimatorStateInfo
-            {
-                state = CurrentState(layer),
-                normalizedTime = stateTimes.TryGetValue(layer, out float t) ? t : 0
-            };
+            return new AnimatorStateInfo { state = CurrentState(layer) };
         }
         public string CurrentState(int layer)
         {
@@ -212,7 +202,7 @@ namespace UnityEngine
             return layer < DefaultStates.Length ? DefaultStates[layer] : null;
         }
         /// <summary>Back to the default state, with no parameter set.</summary>
-        public void Rebind() { parameters.Clear(); states.Clear(); stateTimes.Clear(); }
+        public void Rebind() { parameters.Clear(); states.Clear(); }
         public void SetLayerWeight(int layer, float w) { }
         public void SetLookAtWeight(float w) { }
         public void SetLookAtWeight(float w, float body, float head, float eyes = 0, float clamp = 0.5f) { }

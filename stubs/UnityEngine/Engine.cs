@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's player loop: scene building, Awake/OnEnable/Start, Update and the
-// other messages, coroutines, Invoke timers, Destroy and scene loading. The host drives it frame by frame.
+// other messages, coroutines, delayed Destroy and scene loading. The host drives it frame by frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        internal class Timer { public float at; public Action action; public MonoBehaviour owner; public string method; }
+        internal class Timer { public float at; public Action action; }
 
         public static readonly List<GameObject> Objects = new List<GameObject>();
         internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
@@ -34,7 +34,6 @@ namespace UnityEngine
             foreach (GameObject g in Objects.Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
             contacts.RemoveAll(c => !c.Item1 || !c.Item2);
             Coroutines.RemoveAll(c => !c.owner);
-            Timers.RemoveAll(t => t.owner != null && !t.owner);
             SceneName = name;
             Building = true;
             bool known;
@@ -67,8 +66,6 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Live()) Call(b, "LateUpdate", null);
             foreach (MonoBehaviour b in Live())
                 if (b.GetComponent<Animator>() is Animator a && a.enabled) Call(b, "OnAnimatorIK", 0);
-            foreach (Animator a in Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Animator>()))
-                a.Advance(Time.deltaTime);
             if (pendingScene != null)
             {
                 string name = pendingScene;
@@ -117,9 +114,9 @@ namespace UnityEngine
                 foreach (GameObject o in Tree(t.gameObject)) yield return o;
         }
 
-        internal static void Schedule(float delay, Action action, MonoBehaviour owner = null, string method = null)
+        internal static void Schedule(float delay, Action action)
         {
-            Timers.Add(new Timer { at = Time.time + delay, action = action, owner = owner, method = method });
+            Timers.Add(new Timer { at = Time.time + delay, action = action });
         }
 
         internal static void DestroyNow(Object obj)
@@ -148,7 +145,6 @@ namespace UnityEngine
             }
             c.destroyed = true;
             foreach (Coroutine co in Coroutines) if (co.owner == c) co.done = true;
-            Timers.RemoveAll(t => t.owner == c);
         }
 
         // ---- trigger contacts, delivered by the host ----
@@ -263,7 +259,7 @@ namespace UnityEngine
 
         static GameObject CloneTree(GameObject g, Dictionary<Object, Object> map)
         {
-            var copy = new GameObject(g.name, false) { tag = g.tag, layer = g.layer, activeSelfValue = g.activeSelf };
+            var copy = new GameObject(g.name, false) { tag = g.tag, activeSelfValue = g.activeSelf };
             map[g] = copy;
             foreach (Component c in g.components)
             {

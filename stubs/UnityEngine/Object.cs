@@ -50,7 +50,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfValue = true;
         public string tag = "Untagged";
-        public int layer;
         public Transform transform { get; private set; }
         public GameObject gameObject { get { return this; } }
 
@@ -166,10 +165,6 @@ namespace UnityEngine
             return StartCoroutine((IEnumerator)m.Invoke(this, value == null ? null : new[] { value }));
         }
         public void StopAllCoroutines() { foreach (var c in Engine.Coroutines.Where(c => c.owner == this)) c.done = true; }
-        public void Invoke(string methodName, float time)
-        {
-            Engine.Schedule(time, () => { if (this) Engine.Call(this, methodName, null); }, this, methodName);
-        }
         public static void print(object message) { Debug.Log(message); }
     }
 
