@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's built-in components and assets, kept as plain data: Animator
 // (parameters and the current state of each layer, no clips), AudioSource (which clip plays),
-// renderers, materials, textures, cameras, lights, rigidbodies, colliders and cloth. Assets loaded
+// renderers, materials, textures, cameras, rigidbodies, colliders and cloth. Assets loaded
 // from Resources are blank placeholders.
 using System;
 using System.Collections.Generic;
