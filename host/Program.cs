@@ -23,6 +23,7 @@ public static class Program
   key K                            press a key for one frame
   ad finished|skipped|failed       what the ad viewer does with the next video
   set OBJECT Component.field VALUE the editor's inspector: set a (serialized) field, e.g. ticking a box
+                                   or placing an object (set Player2 Transform.localPosition 0 1 3)
   state OBJECT LAYER STATE         the animator controller moves OBJECT's layer into STATE
   screen | saves | help | quit";
 
@@ -128,7 +129,9 @@ public static class Program
         {
             System.Reflection.FieldInfo f = target.GetType().GetField(path[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
             if (i < path.Length - 1) { target = f.GetValue(target); continue; }
-            f.SetValue(target, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
+            float[] xyz = f.FieldType == typeof(Vector3) ? value.Split(' ').Select(F).ToArray() : null;
+            f.SetValue(target, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : xyz != null ? new Vector3(xyz[0], xyz[1], xyz[2])
+                : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
         }
     }
 
