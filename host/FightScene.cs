@@ -308,6 +308,8 @@ public static partial class Scenes
         ai.RageScript1 = controller.RageScript1 = Rage("Rage Player1", false);
         ai.RageScript2 = controller.RageScript2 = Rage("Rage Player2", true);
         AI_Options options = Options(canvas, timer);
+        options.Mainlight = Obj("Main Light");
+        options.NO_ShadowLight = Obj("No Shadow Light", null, false);
         start.OptionsS = options.gameObject.AddComponent<JoyStickShow>();
         start.OptionsS.ShowGO = GameObject.Find("Options Button");
         named["Commercial_ADMOB_GO"] = Obj("Banner");

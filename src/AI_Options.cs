@@ -107,8 +107,8 @@ public class AI_Options : MonoBehaviour {
 		if(Mainlight){
 			int RESX = ObscuredPrefs.GetInt("StartResultionX");
 			int RESY = ObscuredPrefs.GetInt("StartResultionY");
-			int ResX = RESX/2;
-			int ResY = RESY/2;
+			int ResX = RESX*3/4;
+			int ResY = RESY*3/4;
 			Screen.SetResolution(ResX, ResY, true);
 		} 
 	

@@ -249,6 +249,7 @@ public class ChallengeSelection : MonoBehaviour {
     }
     void CreatePlayer1()
     {
+        if (YourFighters.Count == 0) return;
         Script_Prefab_Player1 = YourFighters[Player1Counter].GetComponent<FighterStats>();
 
         //Scale size

@@ -52,7 +52,7 @@ public class ClothEditorTools : MonoBehaviour
     void Start()
     {
     }
-    bool init()
+    bool init(uint MemorySlot)
     {
         cloth = this.gameObject.GetComponent<Cloth>();
         c = cloth.coefficients;
@@ -65,9 +65,9 @@ public class ClothEditorTools : MonoBehaviour
     }
     public void save(uint MemorySlot = 0)
     {
-        init();
+        init(MemorySlot);
         needToCreateNew = unit.coffDistance == null;
-        if (!needToCreateNew && unit.coffDistance.Length < l) needToCreateNew = true;
+        if (!needToCreateNew && unit.coffDistance.Length != l) needToCreateNew = true;
 
         if (needToCreateNew)
         {
@@ -86,7 +86,7 @@ public class ClothEditorTools : MonoBehaviour
     }
     public bool load(uint MemorySlot = 0)
     {
-        init();
+        init(MemorySlot);
 
         if (unit.coffDistance == null) return false;
         if (unit.coffDistance.Length != l) return false;
@@ -105,7 +105,7 @@ public class ClothEditorTools : MonoBehaviour
 
     public bool loadExeclude(uint MemorySlot = 0, float exclude = -2, bool useDistanceNotCollision = true)
     {
-        init();
+        init(MemorySlot);
         if (exclude == -1)
             exclude = float.MaxValue;
         if (unit.coffDistance == null) return false;
@@ -132,7 +132,7 @@ public class ClothEditorTools : MonoBehaviour
     }
     public bool loadReplace(uint MemorySlot = 0, float maskValue = 0, float setTo = -1, bool useDistanceNotCollision = true)
     {
-        init();
+        init(MemorySlot);
 
         if (unit.coffDistance == null) return false;
         if (unit.coffDistance.Length != l) return false;
@@ -161,7 +161,7 @@ public class ClothEditorTools : MonoBehaviour
     }
     public int[] getIndices(uint MemorySlot = 0, float minValue = 0, float maxValue = 0, bool useDistanceNotCollision = true)
     {
-        init();
+        init(MemorySlot);
 
         if (unit.coffDistance == null) return null;
         if (unit.coffDistance.Length != l) return null;
@@ -180,12 +180,12 @@ public class ClothEditorTools : MonoBehaviour
     }
     public bool multiplyMask(uint MemorySlot = 0, float multiplyBy = 2, float minValue = 0, float maxValue = float.MaxValue, bool useDistanceNotCollision = true)
     {
-        if (!init()) return false;
+        if (!init(MemorySlot)) return false;
         float[] o = useDistanceNotCollision ? unit.coffDistance : unit.coffSphere;
         for (int i = 0; i < l; i++)
         {
             if (o[i] >= minValue && o[i] <= maxValue)
-                o[i] *= multiplyBy;
+                if (useDistanceNotCollision) c[i].maxDistance *= multiplyBy; else c[i].collisionSphereDistance *= multiplyBy;
         }
         this.gameObject.GetComponent<Cloth>().coefficients = c;
 
@@ -193,12 +193,12 @@ public class ClothEditorTools : MonoBehaviour
     }
     public bool addMask(uint MemorySlot = 0, float addValue = 2, float minValue = 0, float maxValue = float.MaxValue, bool useDistanceNotCollision = true)
     {
-        if (!init()) return false;
+        if (!init(MemorySlot)) return false;
         float[] o = useDistanceNotCollision ? unit.coffDistance : unit.coffSphere;
         for (int i = 0; i < l; i++)
         {
             if (o[i] >= minValue && o[i] <= maxValue)
-                o[i] += addValue;
+                if (useDistanceNotCollision) c[i].maxDistance += addValue; else c[i].collisionSphereDistance += addValue;
         }
         this.gameObject.GetComponent<Cloth>().coefficients = c;
 
@@ -206,12 +206,12 @@ public class ClothEditorTools : MonoBehaviour
     }
     public bool setMask(uint MemorySlot = 0, float setValue = 2, float minValue = 0, float maxValue = float.MaxValue, bool useDistanceNotCollision = true)
     {
-        if (!init()) return false;
+        if (!init(MemorySlot)) return false;
         float[] o = useDistanceNotCollision ? unit.coffDistance : unit.coffSphere;
         for (int i = 0; i < l; i++)
         {
             if (o[i] >= minValue && o[i] <= maxValue)
-                o[i] = setValue;
+                if (useDistanceNotCollision) c[i].maxDistance = setValue; else c[i].collisionSphereDistance = setValue;
         }
         this.gameObject.GetComponent<Cloth>().coefficients = c;
 

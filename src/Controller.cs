@@ -289,7 +289,7 @@ public void SwipeDown2()
     
     int Rand = Random.Range(0,3000);
      
-    if (Rand > 0 && Rand < 1000)
+    if (Rand >= 0 && Rand < 1000)
     {
      if (PlayerAnimator.GetCurrentAnimatorStateInfo(1).IsName("LeftHookBody"))
         {
@@ -310,11 +310,11 @@ public void SwipeDown2()
         LastPunchLeftBool = false;
         }
     }
-    if (Rand > 1000 && Rand < 2000)
+    if (Rand >= 1000 && Rand < 2000)
     {
     SwipeRLow();
     }
-    if (Rand > 2000)
+    if (Rand >= 2000)
     {
     TapJabBody();
     }

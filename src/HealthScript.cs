@@ -182,8 +182,7 @@ public class HealthScript : MonoBehaviour {
     }
 
 	public void Restart(){
-		life = StartLife * lifePercentage / 100;
-		StartLife = StartLife * lifePercentage / 100;
+		life = StartLife;
 		energy = StartEnergy;
 		MaxEnergyPool = StartEnergy;
 
@@ -192,7 +191,6 @@ public class HealthScript : MonoBehaviour {
 		LifeBartran.sizeDelta = new Vector2 (LifeBarStartSize, LifeBartran.sizeDelta.y);
 
 		RectTransform EnergyBartran = EnergyBar.GetComponent(typeof(RectTransform)) as RectTransform;
-		EnergyBarStartSize =  EnergyBartran.sizeDelta.x;
 		EnergyPointMultiplicator = EnergyBarStartSize / energy;
 
 		energy = 100;
@@ -201,7 +199,7 @@ public class HealthScript : MonoBehaviour {
 		LifeText.text = life.ToString("0.");
 		EnergyText.text = energy.ToString("0.");
 
-			energyRegen2 = 8 + StartEnergy / 35;
+			energyRegen2 = 0.7f + StartEnergy / 750;
 	}
 
 	//Critical
@@ -1164,7 +1162,7 @@ public class HealthScript : MonoBehaviour {
 				TutorialRegenTimer = 0;
 			}
 		}
-		RegenEnergySmooth (energyRegen2);
+		RegenEnergySmooth (StopEnergyRegenBool ? 0 : energyRegen2);
 		if (StopEnergyRegenBool == true) {
 			Timer = Timer + Time.deltaTime;
 			if (Timer > IntervalRegen) {

@@ -109,7 +109,7 @@ public class SpawnScript : MonoBehaviour
       if (Script_Prefab_Player1.WeightClassString == "Heavyweight")
       {
         GetComponent<StartScript>().WarmingUpList.RemoveAt(1);
-        GetComponent<StartScript>().WarmingUpList.RemoveAt(2);
+        GetComponent<StartScript>().WarmingUpList.RemoveAt(1);
       }
 
       //Big Celebration in ausenkampfliste löschen
@@ -423,7 +423,7 @@ public class SpawnScript : MonoBehaviour
 
 
      // new Boosts
-     if (ES2.Exists(ObscuredPrefs.GetString("Player1") + ".txt?tag=Boosts") )
+     if (!TutorialBool && ES2.Exists(ObscuredPrefs.GetString("Player1") + ".txt?tag=Boosts") )
       {
         Load_All_Boosts = ES2.Load<int>(ObscuredPrefs.GetString("Player1") + ".txt?tag=Boosts");
         Debug.Log(Load_All_Boosts);

@@ -178,7 +178,7 @@ public class StartScript : MonoBehaviour
             }
             RedCornerStart.GetComponent<Camera>().enabled = true;
             FirstStartCamBigArena.SetActive (false);
-            int r = UnityEngine.Random.Range(0,WarmingUpList.Count - 1);
+            int r = UnityEngine.Random.Range(0,WarmingUpList.Count);
             Player1.GetComponent<Animator> ().SetBool ("ExitBool", true);
             Player1.GetComponent<Animator> ().Play ("WarmingUp" + WarmingUpList[r].ToString ());
             WarmingUpList.RemoveAt (r);
@@ -557,7 +557,10 @@ public class StartScript : MonoBehaviour
         JoystickShowS.Playing_Bool = true;
         UltimateJoystick.UpdatePositioning("Movement");
 
-        GetComponent<RoundTimer>().enabled = true;
+        if (PlayerPrefs.GetInt("LastScene") != (50))
+        {
+            GetComponent<RoundTimer>().enabled = true;
+        }
 
         gameObject.GetComponent<ComboBarsScript> ().ShowComboBtns ();
 

@@ -96,7 +96,7 @@ public class Tackle : MonoBehaviour {
 				if(Player1AnimC.GetCurrentAnimatorStateInfo(4).IsName("IdleAttacker")){
 				Player1AnimC.SetInteger("GroundInt",1);
 				}
-				if(Player1AnimC.GetCurrentAnimatorStateInfo(4).IsName("GroundLeftJab")){
+				else if(Player1AnimC.GetCurrentAnimatorStateInfo(4).IsName("GroundLeftJab")){
 				Player1AnimC.SetInteger("GroundInt",1);
 				}else{
 				Player1AnimC.SetInteger("GroundInt",2);
@@ -430,8 +430,8 @@ public class Tackle : MonoBehaviour {
 		
 		Player2AnimC.GetComponent<Animator>().SetInteger("Attack",0);
 		Player2AnimC.GetComponent<Animator>().Play("NoAttack");
-		Player2AnimC.GetComponent<AICombat>().enabled = false;
 		if(Player2AnimC.GetComponent<AICombat>()){
+			Player2AnimC.GetComponent<AICombat>().enabled = false;
 			Player2AnimC.GetComponent<AICombat>().GroundBool2 = false;
 			Player2AnimC.GetComponent<AICombat>().NoAttacksAIBool2 = false;
 			Player2AnimC.GetComponent<AICombat>().GroundStartedBool = false;

@@ -88,9 +88,9 @@ public class TestCamC : MonoBehaviour {
 		// is kept in the `hit` field.
 		if (Physics.Linecast (desTest, transform.position, out hit)) {
 			if(!(hit.collider.gameObject.tag=="Enemy")&&!(hit.collider.gameObject.tag=="Friend")){
-				// For any collider not tagged Enemy or Friend, the new distance is measured to a
-				// point 5.5 below the hit point, then shortened by 1.
-				float tempDistance = Vector3.Distance (desTest,new Vector3(hit.point.x,hit.point.y - 5.5f,hit.point.z))-1;
+				// For any collider not tagged Enemy or Friend, the new distance is measured to the
+				// hit point, then shortened by 1.
+				float tempDistance = Vector3.Distance (desTest,hit.point)-1;
 				position = target.position - (rotation * Vector3.forward * tempDistance + new Vector3 (0,-targetHeight, 0));
 				transform.position = position;
 			}else {

@@ -123,7 +123,7 @@ public class WinBoard : MonoBehaviour {
 		int Player1TotalPunches = Player1.GetComponent<InputScript> ().TotalPunches;
 		int Player2TotalPunches = Player2.GetComponent<InputScript> ().TotalPunches;
 		 
-		Player2TotalPunches -= Random.Range (0, 1);
+		Player2TotalPunches -= Random.Range (0, 2);
 
 		int Player1TotalPunchesStarted = Player1.GetComponent<InputScript> ().TotalPunchesStarted;
 		int Player2TotalPunchesStarted = Player2.GetComponent<InputScript> ().TotalPunchesStarted;
@@ -152,17 +152,17 @@ public class WinBoard : MonoBehaviour {
 			TotalPunchesStartedPlayer2.text = Player2TotalPunchesStarted.ToString (string.Empty);
 		}
 
-		float percentagesPlayer1 = ((float)Player1TotalPunches / Player1TotalPunchesStarted) * 100;
+		float percentagesPlayer1 = ((float)Player1TotalPunches / Mathf.Max (1f, Player1TotalPunchesStarted)) * 100;
 		PunchPercentagePlayer1.text = percentagesPlayer1.ToString ("0.") + "%";
 
-		float percentagesPlayer2 = ((float)Player2TotalPunches / Player2TotalPunchesStarted) * 100;
+		float percentagesPlayer2 = ((float)Player2TotalPunches / Mathf.Max (1f, Player2TotalPunchesStarted)) * 100;
 		PunchPercentagePlayer2.text = percentagesPlayer2.ToString ("0.") + "%";
 
 		yield return new WaitForSeconds (0.65f);
 		int Player1TotalKicks = Player1.GetComponent<InputScript> ().TotalKicks;
 		int Player2TotalKicks = Player2.GetComponent<InputScript> ().TotalKicks;
 		
-		Player2TotalKicks -= Random.Range (0, 1);
+		Player2TotalKicks -= Random.Range (0, 2);
 		
 		int Player1TotalKicksStarted = Player1.GetComponent<InputScript> ().TotalKicksStarted;
 		int Player2TotalKicksStarted = Player2.GetComponent<InputScript> ().TotalKicksStarted;
@@ -189,10 +189,10 @@ public class WinBoard : MonoBehaviour {
 		TotalKicksStartedPlayer1.text = Player1TotalKicksStarted.ToString (string.Empty);
 		TotalKicksStartedPlayer2.text = Player2TotalKicksStarted.ToString (string.Empty);
 		
-		float percentagesPlayer11 = ((float)Player1TotalKicks / Player1TotalKicksStarted) * 100;
+		float percentagesPlayer11 = ((float)Player1TotalKicks / Mathf.Max (1f, Player1TotalKicksStarted)) * 100;
 		KicksPercentagePlayer1.text = percentagesPlayer11.ToString ("0.") + "%";
 		
-		float percentagesPlayer22 = ((float)Player2TotalKicks / Player2TotalKicksStarted) * 100;
+		float percentagesPlayer22 = ((float)Player2TotalKicks / Mathf.Max (1f, Player2TotalKicksStarted)) * 100;
 		KicksPercentagePlayer2.text = percentagesPlayer22.ToString ("0.") + "%";
 
 		yield return new WaitForSeconds (0.65f);
@@ -203,8 +203,8 @@ public class WinBoard : MonoBehaviour {
 		TotalStrikesStartedPlayer1.text = (Player1TotalKicksStarted + Player1TotalPunchesStarted).ToString ("0.");
 		TotalStrikesStartedPlayer2.text = (Player2TotalKicksStarted + Player2TotalPunchesStarted).ToString ("0.");
 		
-		float percentagesPlayer111 = (((float)Player1TotalKicks + Player1TotalPunches) / ((float)Player1TotalKicksStarted + Player1TotalPunchesStarted)) * 100;
-		float percentagesPlayer222 = (((float)Player2TotalKicks + Player2TotalPunches) / ((float)Player2TotalKicksStarted + Player2TotalPunchesStarted)) * 100;
+		float percentagesPlayer111 = (((float)Player1TotalKicks + Player1TotalPunches) / Mathf.Max (1f, (float)Player1TotalKicksStarted + Player1TotalPunchesStarted)) * 100;
+		float percentagesPlayer222 = (((float)Player2TotalKicks + Player2TotalPunches) / Mathf.Max (1f, (float)Player2TotalKicksStarted + Player2TotalPunchesStarted)) * 100;
 
 		TotalStrikesPercentagePlayer1.text = percentagesPlayer111.ToString ("0.") + "%";
 		TotalStrikesPercentagePlayer2.text = percentagesPlayer222.ToString ("0.") + "%";

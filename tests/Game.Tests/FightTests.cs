@@ -135,6 +135,8 @@ public class FightTests
         Assert.False(Game.Get<Controller>("GameLogic").enabled);
         Game.Run("wait 40");
         Assert.Equal("WINNER", Game.Text("VictoryLooseText"));
+        // Player 1 started no kicks.
+        Assert.Equal("0%", Game.Text("KicksPercentagePlayer1"));
         Assert.True(ObscuredPrefs.GetInt("Coins") > 1000);
         Assert.Equal(1, ObscuredPrefs.GetInt("Shown_Ads"));
         Game.Run("click Continue");
@@ -186,8 +188,8 @@ public class FightTests
         Assert.True(Game.Get<CameraScript>("MainCamera").GroundBool);
         Assert.True(Game.Find("GroundBarBorder").activeInHierarchy);
         float life = Health("Player2").life;
-        Game.Run("click GroundPunch");
-        Assert.NotEqual(0, Anim("Player1").GetInteger("GroundInt"));
+        Game.Run("state Player1 4 IdleAttacker", "click GroundPunch");
+        Assert.Equal(1, Anim("Player1").GetInteger("GroundInt"));
         Game.Run("event Player1 Player1GroundAttack 1");
         Assert.True(Health("Player2").life < life);
 

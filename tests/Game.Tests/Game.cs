@@ -16,6 +16,7 @@ public static class Game
         string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_SAVE_DIR", dir);
         Time.timeScale = 1;
+        Screen.SetResolution(1280, 720, true);
         AudioListener.volume = 1;
         Application.Quitting = false;
         UnityEngine.Input.Touches.Clear();

@@ -52,6 +52,10 @@ public class MenuTests
         AudioListener.volume = 1;
         Game.Run("click Challenges");
         Assert.Equal(0, AudioListener.volume);
+
+        // In a fight, medium quality lowers the resolution to three quarters.
+        Game.Run("click Back", "click Quick Fight", "click Fight");
+        Assert.Equal(960, Screen.width);
     }
 
     [Fact]
