@@ -557,11 +557,6 @@ public class StartScript : MonoBehaviour
         JoystickShowS.Playing_Bool = true;
         UltimateJoystick.UpdatePositioning("Movement");
 
-        if (PlayerPrefs.GetInt("LastScene") != (50))
-        {
-            GetComponent<RoundTimer>().enabled = true;
-        }
-
         gameObject.GetComponent<ComboBarsScript> ().ShowComboBtns ();
 
         RageGO[0].SetActive(true);
