@@ -253,9 +253,9 @@ public class ChallengeSelection : MonoBehaviour {
         Script_Prefab_Player1 = YourFighters[Player1Counter].GetComponent<FighterStats>();
 
         //Scale size
-        float HereWeGoAgain = 0.16438356f * Script_Prefab_Player1.Height;
+        float HeightScale = 0.16438356f * Script_Prefab_Player1.Height;
        
-        Player1GO.transform.localScale = new Vector3(30f,HereWeGoAgain,30f);
+        Player1GO.transform.localScale = new Vector3(30f,HeightScale,30f);
 
         Player1Health.text = Script_Prefab_Player1.Health.ToString();
         Player1Stamina.text = Script_Prefab_Player1.Stamina.ToString();
@@ -310,15 +310,15 @@ public class ChallengeSelection : MonoBehaviour {
         //////////////////////////////////////////////////////////////////////////
         float BaseAspectRatioWidth = 16;
         float BaseAspectRatioHeight = 9;
-        float BaseAspectRiratio = BaseAspectRatioWidth / BaseAspectRatioHeight;
+        float BaseAspectRatio = BaseAspectRatioWidth / BaseAspectRatioHeight;
         
         
-        float YourScreenDevionRatio = (float)Screen.width / (float)Screen.height;
+        float deviceRatio = (float)Screen.width / (float)Screen.height;
         
         
         
         
-        Player1Instance.transform.localScale = (new Vector3(30, 30, 30) / BaseAspectRiratio) * YourScreenDevionRatio;
+        Player1Instance.transform.localScale = (new Vector3(30, 30, 30) / BaseAspectRatio) * deviceRatio;
 
         Player1Instance.GetComponent<Animator>().runtimeAnimatorController = Resources.Load("SelectionAnimP1", typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
         Player1Instance.GetComponent<Animator>().enabled = true;

@@ -34,14 +34,14 @@ public class ClothEditor : MonoBehaviour
         if (uvMapping != null && !recalculate)
             return uvMapping;
         //-- First: create a copy of the mesh in a gameobject
-        GameObject tempRcRcBfCtMsSek = new GameObject();
-        tempRcRcBfCtMsSek.name = "ERROR: Cloth Edit Failure";
-        tempRcRcBfCtMsSek.AddComponent(typeof(SkinnedMeshRenderer));
-        tempRcRcBfCtMsSek.GetComponent<SkinnedMeshRenderer>().sharedMesh = this.gameObject.GetComponent<SkinnedMeshRenderer>().sharedMesh;
-        Cloth tempCloth = tempRcRcBfCtMsSek.AddComponent(typeof(Cloth)) as Cloth;
+        GameObject tempObject = new GameObject();
+        tempObject.name = "ERROR: Cloth Edit Failure";
+        tempObject.AddComponent(typeof(SkinnedMeshRenderer));
+        tempObject.GetComponent<SkinnedMeshRenderer>().sharedMesh = this.gameObject.GetComponent<SkinnedMeshRenderer>().sharedMesh;
+        Cloth tempCloth = tempObject.AddComponent(typeof(Cloth)) as Cloth;
 
         Vector3[] vertsNew = tempCloth.vertices;
-        Vector3[] vertsOld = tempRcRcBfCtMsSek.GetComponent<SkinnedMeshRenderer>().sharedMesh.vertices;
+        Vector3[] vertsOld = tempObject.GetComponent<SkinnedMeshRenderer>().sharedMesh.vertices;
 
         int i, j;
         int[] mapping = new int[vertsNew.Length];
@@ -60,9 +60,9 @@ public class ClothEditor : MonoBehaviour
                 UnityEngine.MonoBehaviour.print("Problem:" + i + ":" + vertsNew[i]);
         }
 
-        tempRcRcBfCtMsSek.GetComponent<SkinnedMeshRenderer>().sharedMesh = null;
+        tempObject.GetComponent<SkinnedMeshRenderer>().sharedMesh = null;
 
-        DestroyImmediate(tempRcRcBfCtMsSek);
+        DestroyImmediate(tempObject);
         uvMapping = mapping;
         return mapping;
     }

@@ -1,11 +1,11 @@
 /*
  * Runs the camera sequence at the end of a round or match. FirsCamStart switches off touch control
- * and Player2's AI, calls GetEnergy(100) on both fighters and passes the winner flag to the three
- * replay cameras. StartCelebration runs the win sounds, logo and animations, swaps to a
- * celebration camera, then calls LastCam, which shows the win camera and raises WinScript's board
- * flag. StartNextFight goes back to the main camera after three seconds and replays the stand-up
- * and logo. Every step toggles the same camera objects, so each one turns off the cameras an
- * earlier step may have left on.
+ * and Player2's AI, calls GetEnergy(100) on both fighters and passes the flag that Player1 was
+ * knocked out to the three replay cameras. StartCelebration runs the win sounds, logo and
+ * animations, swaps to a celebration camera, then calls LastCam, which shows the win camera and
+ * raises WinScript's board flag. StartNextFight goes back to the main camera after three seconds
+ * and replays the stand-up and logo. Every step toggles the same camera objects, so each one turns
+ * off the cameras an earlier step may have left on.
  */
 using UnityEngine;
 using System.Collections;
@@ -24,7 +24,7 @@ public class ReplayScript : MonoBehaviour {
     public GameObject ReplayCam3;
     public GameObject CelebrationCamPlayerWin;
     public GameObject CelebrationCamPlayer1Loose;
-    bool Playerbool;
+    bool Player1KOBool;
     public GameObject BoxingLogo;
     public GameObject SoundsGO;
     public GameObject WhooshSoundsGO;
@@ -35,7 +35,7 @@ public class ReplayScript : MonoBehaviour {
     bool CelebrateOnce;
 
     // Use this for initialization
-    public void FirsCamStart (bool Player1Wins)
+    public void FirsCamStart (bool Player1KO)
     {
         GetComponent<TouchScript>().enabled = false;
         gameObject.GetComponent<StartScript>().DisableAnimations();
@@ -45,14 +45,14 @@ public class ReplayScript : MonoBehaviour {
         Player2.GetComponent<AIMovement>().enabled = false;
         Player1.GetComponent<HealthScript>().GetEnergy(100);
         Player2.GetComponent<HealthScript>().GetEnergy(100);
-        // StartCelebration reads Playerbool to choose animations and camera, so it has to be set
+        // StartCelebration reads Player1KOBool to choose animations and camera, so it has to be set
         // before that coroutine runs.
-        Playerbool = Player1Wins;
+        Player1KOBool = Player1KO;
         StartCoroutine(StartFirstCam());
         // Each replay camera reads this flag every frame to pick which head to aim at.
-        ReplayCam1.GetComponent<ReplayCams>().Player1WinsBool = Playerbool;
-        ReplayCam2.GetComponent<ReplayCams>().Player1WinsBool = Playerbool;
-        ReplayCam3.GetComponent<ReplayCams>().Player1WinsBool = Playerbool;
+        ReplayCam1.GetComponent<ReplayCams>().Player1WinsBool = Player1KOBool;
+        ReplayCam2.GetComponent<ReplayCams>().Player1WinsBool = Player1KOBool;
+        ReplayCam3.GetComponent<ReplayCams>().Player1WinsBool = Player1KOBool;
     }
 
     //first cam, no functions used at this time
@@ -117,9 +117,9 @@ public class ReplayScript : MonoBehaviour {
             BoxingLogo.GetComponent<Animator>().Play("BoxingLogoAnim");
             yield return new WaitForSeconds(0.5f);
             SoundsGO.GetComponent<Sounds>().WinSoundFunc();
-            // Playerbool true gives Player1 the defeat animation and Player2 the victory jump, and
+            // Player1KOBool true gives Player1 the defeat animation and Player2 the victory jump, and
             // selects CelebrationCamPlayer1Loose below; false swaps both.
-            if (Playerbool)
+            if (Player1KOBool)
             {
                 Player1.GetComponent<Animator>().Play("DefeatCelebration");
                 Player2.GetComponent<Animator>().Play("VictoryJump");
@@ -133,7 +133,7 @@ public class ReplayScript : MonoBehaviour {
                                               
             // ThirdCam leaves ReplayCam3 on, so it is turned off before the celebration camera.
             ReplayCam3.SetActive(false);
-            if (Playerbool == false)
+            if (Player1KOBool == false)
             {
                 MainCamera.SetActive(false);
                 CelebrationCamPlayerWin.SetActive(true);
