@@ -14,7 +14,7 @@ public class CamShake : MonoBehaviour {
 	{
 		if (camTransform == null)
 		{
-			camTransform = GetComponent(typeof(Transform)) as Transform;
+			camTransform = GetComponent<Transform>();
 		}
 	}
 	

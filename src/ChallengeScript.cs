@@ -259,8 +259,6 @@ public class ChallengeScript : MonoBehaviour
     /// </summary>
     void CheckGameMode(string GameModeString)
     {
-        Object[] temp_string_list = Resources.LoadAll("Fighters");
-
         switch (GameModeString)
         {
             case "LW_Challenge":

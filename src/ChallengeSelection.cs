@@ -313,7 +313,7 @@ public class ChallengeSelection : MonoBehaviour {
         float BaseAspectRatio = BaseAspectRatioWidth / BaseAspectRatioHeight;
         
         
-        float deviceRatio = (float)Screen.width / (float)Screen.height;
+        float deviceRatio = (float)Screen.width / Screen.height;
         
         
         

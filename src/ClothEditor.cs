@@ -38,7 +38,7 @@ public class ClothEditor : MonoBehaviour
         tempObject.name = "ERROR: Cloth Edit Failure";
         tempObject.AddComponent(typeof(SkinnedMeshRenderer));
         tempObject.GetComponent<SkinnedMeshRenderer>().sharedMesh = this.gameObject.GetComponent<SkinnedMeshRenderer>().sharedMesh;
-        Cloth tempCloth = tempObject.AddComponent(typeof(Cloth)) as Cloth;
+        Cloth tempCloth = tempObject.AddComponent<Cloth>();
 
         Vector3[] vertsNew = tempCloth.vertices;
         Vector3[] vertsOld = tempObject.GetComponent<SkinnedMeshRenderer>().sharedMesh.vertices;

@@ -94,7 +94,7 @@ private int ClinchInt_Player_Clinch_Attacker = 2;
  // toward CurrentSize after decay.
  CurrentSize ++;
 
- 	RectTransform tr = ProgressBarImg.GetComponent(typeof(RectTransform)) as RectTransform;
+ 	RectTransform tr = ProgressBarImg.GetComponent<RectTransform>();
 	
   tr.sizeDelta = new Vector2 (tr.sizeDelta.x, CurrentSize * SizeMultiplicator);
 
@@ -293,7 +293,7 @@ Damage_Tick_Player2 = MaxHealth_Player2 / 150.0f;
 
 
 
-	RectTransform tr = ProgressBarImg.GetComponent(typeof(RectTransform)) as RectTransform;
+	RectTransform tr = ProgressBarImg.GetComponent<RectTransform>();
 	
 	  MaxSizeF = tr.sizeDelta.y;
 	
@@ -326,7 +326,7 @@ EventTimer = 0.0f;
 
  CurrentSize = 0.0f;
 
-  RectTransform tr = ProgressBarImg.GetComponent(typeof(RectTransform)) as RectTransform;
+  RectTransform tr = ProgressBarImg.GetComponent<RectTransform>();
 	  tr.sizeDelta = new Vector2 (tr.sizeDelta.x, 0.0f);
 	  
 	  
@@ -351,7 +351,7 @@ EventTimer = 0.0f;
 
  CurrentSize = 0.0f;
 
-  RectTransform tr = ProgressBarImg.GetComponent(typeof(RectTransform)) as RectTransform;
+  RectTransform tr = ProgressBarImg.GetComponent<RectTransform>();
 	  tr.sizeDelta = new Vector2 (tr.sizeDelta.x, 0.0f);
 	  
 Player1_DMG_MiniGame = false;
@@ -585,7 +585,7 @@ CompleteEventTime = 3.75f;
  
  
  
-  RectTransform tr = ProgressBarImg.GetComponent(typeof(RectTransform)) as RectTransform;
+  RectTransform tr = ProgressBarImg.GetComponent<RectTransform>();
   
  
  if (timer > Interval)

@@ -146,11 +146,11 @@ public class HealthScript : MonoBehaviour {
  
 	void Start () {
 		if(AIBool){
-			RectTransform SuperBartran = KickBarOtherPlayer.GetComponent(typeof(RectTransform)) as RectTransform;
+			RectTransform SuperBartran = KickBarOtherPlayer.GetComponent<RectTransform>();
 			SuperBarMultiplicator = SuperBartran.sizeDelta.x / SuperPunchIntervall;
 			SuperBartran.sizeDelta = new Vector2 (0,SuperBartran.sizeDelta.y);
 
-			RectTransform GroundBarTran = GroundBarImage.GetComponent(typeof(RectTransform)) as RectTransform;
+			RectTransform GroundBarTran = GroundBarImage.GetComponent<RectTransform>();
 			GroundBarMultiplicator = GroundBarTran.sizeDelta.x / GroundPunchIntervall2;
 			GroundBarTran.sizeDelta = new Vector2 (0,GroundBarTran.sizeDelta.y);
 		}
@@ -163,11 +163,11 @@ public class HealthScript : MonoBehaviour {
 		energy = StartEnergy;
 		MaxEnergyPool = StartEnergy;
 
-		RectTransform LifeBartran = LifeBar.GetComponent(typeof(RectTransform)) as RectTransform;
+		RectTransform LifeBartran = LifeBar.GetComponent<RectTransform>();
 		LifeBarStartSize =  LifeBartran.sizeDelta.x;
 		LifePointMultiplicator = LifeBarStartSize / life;
 
-		RectTransform EnergyBartran = EnergyBar.GetComponent(typeof(RectTransform)) as RectTransform;
+		RectTransform EnergyBartran = EnergyBar.GetComponent<RectTransform>();
 		EnergyBarStartSize =  EnergyBartran.sizeDelta.x;
 		EnergyPointMultiplicator = EnergyBarStartSize / energy;
 
@@ -187,10 +187,10 @@ public class HealthScript : MonoBehaviour {
 		MaxEnergyPool = StartEnergy;
 
 		LifePointMultiplicator = LifeBarStartSize / life;
-		RectTransform LifeBartran = LifeBar.GetComponent(typeof(RectTransform)) as RectTransform;
+		RectTransform LifeBartran = LifeBar.GetComponent<RectTransform>();
 		LifeBartran.sizeDelta = new Vector2 (LifeBarStartSize, LifeBartran.sizeDelta.y);
 
-		RectTransform EnergyBartran = EnergyBar.GetComponent(typeof(RectTransform)) as RectTransform;
+		RectTransform EnergyBartran = EnergyBar.GetComponent<RectTransform>();
 		EnergyPointMultiplicator = EnergyBarStartSize / energy;
 
 		energy = 100;
@@ -288,9 +288,8 @@ public class HealthScript : MonoBehaviour {
 		if (energy > StartEnergy) {
 			energy = StartEnergy;
 		}
-		RectTransform tran = EnergyBar.GetComponent(typeof(RectTransform)) as RectTransform;
-		float Size = energy;
-		tran.sizeDelta = new Vector2 (Size * EnergyPointMultiplicator, tran.sizeDelta.y);
+		RectTransform tran = EnergyBar.GetComponent<RectTransform>();
+		tran.sizeDelta = new Vector2 (energy * EnergyPointMultiplicator, tran.sizeDelta.y);
 		EnergyText.text = energy.ToString("0.");
 	}
 
@@ -568,7 +567,7 @@ public class HealthScript : MonoBehaviour {
 					}
 					SuperGroundAttacks = 0;
 				}
-				RectTransform GroundBartran = GroundBarImage.GetComponent (typeof(RectTransform)) as RectTransform;
+				RectTransform GroundBartran = GroundBarImage.GetComponent<RectTransform>();
 				GroundBartran.sizeDelta = new Vector2 (SuperGroundAttacks * GroundBarMultiplicator, GroundBartran.sizeDelta.y);
 			}
 			PauseRegen ();
@@ -601,7 +600,7 @@ public class HealthScript : MonoBehaviour {
 			if (TutorialBool == false && RecorveryDamage > (0.4f * StartLife)) {
 				RecorveryDamage = 0.4f * StartLife;
 			}
-			RectTransform HealthBGBordertran = HealthBGBorder.GetComponent (typeof(RectTransform)) as RectTransform;
+			RectTransform HealthBGBordertran = HealthBGBorder.GetComponent<RectTransform>();
 			HealthBGBordertran.sizeDelta = new Vector2 ((life + RecorveryDamage) * LifePointMultiplicator, HealthBGBordertran.sizeDelta.y);
 
 
@@ -709,9 +708,8 @@ public class HealthScript : MonoBehaviour {
 				if (life > StartLife) {
 					life = StartLife;
 				}
-				RectTransform tran = LifeBar.GetComponent (typeof(RectTransform)) as RectTransform;
-				float Size = life;
-				tran.sizeDelta = new Vector2 (Size * LifePointMultiplicator, tran.sizeDelta.y);
+				RectTransform tran = LifeBar.GetComponent<RectTransform>();
+				tran.sizeDelta = new Vector2 (life * LifePointMultiplicator, tran.sizeDelta.y);
 				LifeText.text = life.ToString ("0.");
 			}  else {
 				if (MiniGameBarBorderGO.activeSelf == false) {
@@ -854,7 +852,7 @@ public class HealthScript : MonoBehaviour {
 						SpecialGenerationCounter = SpecialGenerationCounter + 1;
 						SuperPunchHits = 0;
 					}
-					RectTransform SuperBartran = KickBarOtherPlayer.GetComponent(typeof(RectTransform)) as RectTransform;
+					RectTransform SuperBartran = KickBarOtherPlayer.GetComponent<RectTransform>();
 					SuperBartran.sizeDelta = new Vector2 (SuperPunchHits * SuperBarMultiplicator, SuperBartran.sizeDelta.y);
 				}
 
@@ -870,7 +868,7 @@ public class HealthScript : MonoBehaviour {
 					RecorveryDamage = 0.15f * StartLife;
 				}
 
-				RectTransform HealthBGBordertran = HealthBGBorder.GetComponent (typeof(RectTransform)) as RectTransform;
+				RectTransform HealthBGBordertran = HealthBGBorder.GetComponent<RectTransform>();
 				HealthBGBordertran.sizeDelta = new Vector2 ((life + RecorveryDamage) * LifePointMultiplicator, HealthBGBordertran.sizeDelta.y);
 
 				DamageInterruptBool = true;
@@ -1002,9 +1000,8 @@ public class HealthScript : MonoBehaviour {
 				if (life > StartLife) {
 					life = StartLife;
 				}
-				RectTransform tran = LifeBar.GetComponent (typeof(RectTransform)) as RectTransform;
-				float Size = life;
-				tran.sizeDelta = new Vector2 (Size * LifePointMultiplicator, tran.sizeDelta.y);
+				RectTransform tran = LifeBar.GetComponent<RectTransform>();
+				tran.sizeDelta = new Vector2 (life * LifePointMultiplicator, tran.sizeDelta.y);
 				LifeText.text = life.ToString ("0.");
 			}  else {
 			GetComponent<InputScript> ().TotalBlocks ++; 
@@ -1031,9 +1028,8 @@ public class HealthScript : MonoBehaviour {
 		if (life > StartLife) {
 			life = StartLife;
 		}
-		RectTransform tran = LifeBar.GetComponent (typeof(RectTransform)) as RectTransform;
-		float Size = life;
-		tran.sizeDelta = new Vector2 (Size * LifePointMultiplicator, tran.sizeDelta.y);
+		RectTransform tran = LifeBar.GetComponent<RectTransform>();
+		tran.sizeDelta = new Vector2 (life * LifePointMultiplicator, tran.sizeDelta.y);
 		LifeText.text = life.ToString ("0.");
 	}
 
@@ -1069,9 +1065,8 @@ public class HealthScript : MonoBehaviour {
 				if (life > (life + RecorveryDamage)) {
 					life = life + RecorveryDamage;
 				}
-				RectTransform tran = LifeBar.GetComponent (typeof(RectTransform)) as RectTransform;
-				float Size = life;
-				tran.sizeDelta = new Vector2 (Size * LifePointMultiplicator, tran.sizeDelta.y);
+				RectTransform tran = LifeBar.GetComponent<RectTransform>();
+				tran.sizeDelta = new Vector2 (life * LifePointMultiplicator, tran.sizeDelta.y);
 				LifeText.text = life.ToString ("0.");
 			}
 		}
@@ -1093,10 +1088,9 @@ public class HealthScript : MonoBehaviour {
 		if (energy > StartEnergy) {
 			energy = StartEnergy;
 		}
-		RectTransform tran = EnergyBar.GetComponent(typeof(RectTransform)) as RectTransform;
-		float Size = energy;
-		tran.sizeDelta = new Vector2 (Size * EnergyPointMultiplicator, tran.sizeDelta.y);
-		EnergyText.text = Size.ToString("0.");
+		RectTransform tran = EnergyBar.GetComponent<RectTransform>();
+		tran.sizeDelta = new Vector2 (energy * EnergyPointMultiplicator, tran.sizeDelta.y);
+		EnergyText.text = energy.ToString("0.");
 	}
 
 	void WaitWithRegenCounter(){

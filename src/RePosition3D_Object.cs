@@ -12,7 +12,7 @@ public class RePosition3D_Object : MonoBehaviour
         float WantedHeight = 1920;
         float WantedWidth = 1080;
         float WantedValue = WantedHeight / WantedWidth;
-        float CurrentValue = (float)Screen.width / (float)Screen.height;
+        float CurrentValue = (float)Screen.width / Screen.height;
         gameObject.transform.position = (gameObject.transform.position / WantedValue * CurrentValue);
 
     }

@@ -46,7 +46,7 @@ public class ReplayCams : MonoBehaviour {
           // The target is always one unit ahead of the current position, so the camera keeps
           // creeping forward as it turns; SpeedOfCam is the smoothing time, so larger means
           // slower.
-          transform.position = (Vector3.SmoothDamp(transform.position, transform.transform.position + transform.transform.forward,ref velocity,SpeedOfCam));          
+          transform.position = Vector3.SmoothDamp(transform.position, transform.position + transform.forward,ref velocity,SpeedOfCam);          
         }     
 
         

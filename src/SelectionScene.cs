@@ -261,7 +261,7 @@ public class SelectionScene : MonoBehaviour {
         Transform PlayerMesh = ActualPlayerMesh.transform.FindDeepChild("Mesh");
 
          float screenRatio = 1.7777778f;
-         float deviceRatio = (float)Screen.width / (float)Screen.height;
+         float deviceRatio = (float)Screen.width / Screen.height;
          ActualPlayerMesh.transform.localScale = new Vector3(30f, 30f, 30f) / screenRatio * deviceRatio;        
 
         ChangeTextures(PlayerMesh.GetComponent<SkinnedMeshRenderer>(), Script_Prefab_Player1, ActualPlayerMesh);
@@ -333,7 +333,7 @@ public class SelectionScene : MonoBehaviour {
         Transform PlayerMesh = ActualPlayerMesh.transform.FindDeepChild("Mesh");
 
         float screenRatio = 1.7777778f;
-        float deviceRatio = (float)Screen.width / (float)Screen.height;
+        float deviceRatio = (float)Screen.width / Screen.height;
         ActualPlayerMesh.transform.localScale = new Vector3(30f, 30f, 30f) / screenRatio * deviceRatio;
 
 

@@ -648,7 +648,7 @@ public class Tackle : MonoBehaviour {
 			Player2AnimC.GetComponent<HealthScript>().LifeFloat=-40f*DamageValue-40f;
 			Player2AnimC.GetComponent<HealthScript>().GetLifeGround(PassivInt);
 			}else{
-			RectTransform ImageTransform = (RectTransform) CornerMiniGame.GetComponent<CornerMiniGame>().ProgressBarImg.GetComponent(typeof(RectTransform));
+			RectTransform ImageTransform = CornerMiniGame.GetComponent<CornerMiniGame>().ProgressBarImg.GetComponent<RectTransform>();
 			float delta =  ImageTransform.sizeDelta.y / CornerMiniGame.GetComponent<CornerMiniGame>().MaxSizeF;
 
 				if(CornerMiniGame.GetComponent<CornerMiniGame>().Clich_Stay_Event){

@@ -95,9 +95,7 @@ public class TouchScript : MonoBehaviour {
 				// The rect starts at width/2.35 and at a quarter of the height. Touches begun left
 				// of about 42.5% of the width, or in the bottom quarter, are ignored.
 				var ScreenScale = new Rect (Screen.width / 2.35f, Screen.height * 0.25f, Screen.width / 2f, Screen.height * 0.75f);
-				var s = ScreenScale.Contains (new Vector3 (startPosAttack.x, startPosAttack.y), true);
-
-				if (s) {
+				if (ScreenScale.Contains (new Vector3 (startPosAttack.x, startPosAttack.y), true)) {
 
 					//rechter Swipe
 					if (directionAttack.x > 0.65f && directionAttack.y < 0.64f && directionAttack.y > -0.64f) {

@@ -203,8 +203,8 @@ public class WinBoard : MonoBehaviour {
 		TotalStrikesStartedPlayer1.text = (Player1TotalKicksStarted + Player1TotalPunchesStarted).ToString ("0.");
 		TotalStrikesStartedPlayer2.text = (Player2TotalKicksStarted + Player2TotalPunchesStarted).ToString ("0.");
 		
-		float percentagesPlayer111 = (((float)Player1TotalKicks + Player1TotalPunches) / Mathf.Max (1f, (float)Player1TotalKicksStarted + Player1TotalPunchesStarted)) * 100;
-		float percentagesPlayer222 = (((float)Player2TotalKicks + Player2TotalPunches) / Mathf.Max (1f, (float)Player2TotalKicksStarted + Player2TotalPunchesStarted)) * 100;
+		float percentagesPlayer111 = (((float)Player1TotalKicks + Player1TotalPunches) / Mathf.Max (1f, Player1TotalKicksStarted + Player1TotalPunchesStarted)) * 100;
+		float percentagesPlayer222 = (((float)Player2TotalKicks + Player2TotalPunches) / Mathf.Max (1f, Player2TotalKicksStarted + Player2TotalPunchesStarted)) * 100;
 
 		TotalStrikesPercentagePlayer1.text = percentagesPlayer111.ToString ("0.") + "%";
 		TotalStrikesPercentagePlayer2.text = percentagesPlayer222.ToString ("0.") + "%";
