@@ -42,21 +42,21 @@ public class ChallengeSelection : MonoBehaviour {
     }
     public void Save_Player_When_Click_On_Start()
     {
-        string g = ES2.Load<string>("Current_GameMode.txt?tag=Name");
+        string Current_GameMode = ES2.Load<string>("Current_GameMode.txt?tag=Name");
 
-        if (g == "LW_Challenge")
+        if (Current_GameMode == "LW_Challenge")
         {
             ES2.Save(Script_Prefab_Player1.Name, "MY_Challange_Lightweight.txt?tag=Name");
         }
-        if (g == "MW_Challenge")
+        if (Current_GameMode == "MW_Challenge")
         {
             ES2.Save(Script_Prefab_Player1.Name, "MY_Challange_Middleweight.txt?tag=Name");
         }
-        if (g == "HW_Challenge")
+        if (Current_GameMode == "HW_Challenge")
         {
             ES2.Save(Script_Prefab_Player1.Name, "MY_Challange_Heavyweight.txt?tag=Name");
         }
-        if (g == "Rumble_Challenge")
+        if (Current_GameMode == "Rumble_Challenge")
         {
             ES2.Save(Script_Prefab_Player1.Name, "MY_Challange_Rumble.txt?tag=Name");
         }

@@ -51,7 +51,7 @@ public GameObject TutorialGO;
 /// <summary>
 /// Velocity state for SmoothDamp, passed by ref each frame, so it must persist as a field.
 /// </summary>
-private Vector2 ZeroV;
+private Vector2 BarVelocity;
   public float EventTimer;
   public bool Player1_DMG_MiniGame = false;
   public bool Player2_DMG_MiniGame = false;
@@ -848,9 +848,9 @@ if (!Clich_Stay_Event )
 
   }
 
-   // Eases the displayed height toward CurrentSize with a smooth time of one second; ZeroV carries
+   // Eases the displayed height toward CurrentSize with a smooth time of one second; BarVelocity carries
    // the velocity between steps.
-   tr.sizeDelta = Vector2.SmoothDamp(tr.sizeDelta, new Vector2 (tr.sizeDelta.x, CurrentSize * SizeMultiplicator), ref ZeroV, 1.0f);
+   tr.sizeDelta = Vector2.SmoothDamp(tr.sizeDelta, new Vector2 (tr.sizeDelta.x, CurrentSize * SizeMultiplicator), ref BarVelocity, 1.0f);
      
      
 

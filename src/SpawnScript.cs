@@ -372,8 +372,6 @@ public class SpawnScript : MonoBehaviour
       ////////////
 
       //Boonim kind
-      // Boonim kind
-      // Boonim kind
 
       Transform UpperLegLeft = PlayerMesh.transform.FindDeepChild("Bip001 L Thigh");
       UpperLegPassiv_Player2_Left.transform.SetParent (UpperLegLeft);
@@ -555,8 +553,6 @@ public class SpawnScript : MonoBehaviour
       PlayerMesh.SetActive(true);
 
       //Boonim kind
-      // Boonim kind
-      // Boonim kind
 
       Transform UpperLegLeft = PlayerMesh.transform.FindDeepChild("Bip001 L Thigh");
       UpperLegPassivPlayer1_Left.transform.SetParent (UpperLegLeft);
