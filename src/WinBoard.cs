@@ -152,11 +152,11 @@ public class WinBoard : MonoBehaviour {
 			TotalPunchesStartedPlayer2.text = Player2TotalPunchesStarted.ToString (string.Empty);
 		}
 
-		float percentagesPlayer1 = ((float)Player1TotalPunches / Mathf.Max (1f, Player1TotalPunchesStarted)) * 100;
-		PunchPercentagePlayer1.text = percentagesPlayer1.ToString ("0.") + "%";
+		float punchesPercentPlayer1 = (Player1TotalPunches / Mathf.Max (1f, Player1TotalPunchesStarted)) * 100;
+		PunchPercentagePlayer1.text = punchesPercentPlayer1.ToString ("0.") + "%";
 
-		float percentagesPlayer2 = ((float)Player2TotalPunches / Mathf.Max (1f, Player2TotalPunchesStarted)) * 100;
-		PunchPercentagePlayer2.text = percentagesPlayer2.ToString ("0.") + "%";
+		float punchesPercentPlayer2 = (Player2TotalPunches / Mathf.Max (1f, Player2TotalPunchesStarted)) * 100;
+		PunchPercentagePlayer2.text = punchesPercentPlayer2.ToString ("0.") + "%";
 
 		yield return new WaitForSeconds (0.65f);
 		int Player1TotalKicks = Player1.GetComponent<InputScript> ().TotalKicks;
@@ -189,11 +189,11 @@ public class WinBoard : MonoBehaviour {
 		TotalKicksStartedPlayer1.text = Player1TotalKicksStarted.ToString (string.Empty);
 		TotalKicksStartedPlayer2.text = Player2TotalKicksStarted.ToString (string.Empty);
 		
-		float percentagesPlayer11 = ((float)Player1TotalKicks / Mathf.Max (1f, Player1TotalKicksStarted)) * 100;
-		KicksPercentagePlayer1.text = percentagesPlayer11.ToString ("0.") + "%";
+		float kicksPercentPlayer1 = (Player1TotalKicks / Mathf.Max (1f, Player1TotalKicksStarted)) * 100;
+		KicksPercentagePlayer1.text = kicksPercentPlayer1.ToString ("0.") + "%";
 		
-		float percentagesPlayer22 = ((float)Player2TotalKicks / Mathf.Max (1f, Player2TotalKicksStarted)) * 100;
-		KicksPercentagePlayer2.text = percentagesPlayer22.ToString ("0.") + "%";
+		float kicksPercentPlayer2 = (Player2TotalKicks / Mathf.Max (1f, Player2TotalKicksStarted)) * 100;
+		KicksPercentagePlayer2.text = kicksPercentPlayer2.ToString ("0.") + "%";
 
 		yield return new WaitForSeconds (0.65f);
 
@@ -203,11 +203,11 @@ public class WinBoard : MonoBehaviour {
 		TotalStrikesStartedPlayer1.text = (Player1TotalKicksStarted + Player1TotalPunchesStarted).ToString ("0.");
 		TotalStrikesStartedPlayer2.text = (Player2TotalKicksStarted + Player2TotalPunchesStarted).ToString ("0.");
 		
-		float percentagesPlayer111 = (((float)Player1TotalKicks + Player1TotalPunches) / Mathf.Max (1f, Player1TotalKicksStarted + Player1TotalPunchesStarted)) * 100;
-		float percentagesPlayer222 = (((float)Player2TotalKicks + Player2TotalPunches) / Mathf.Max (1f, Player2TotalKicksStarted + Player2TotalPunchesStarted)) * 100;
+		float strikesPercentPlayer1 = ((Player1TotalKicks + Player1TotalPunches) / Mathf.Max (1f, Player1TotalKicksStarted + Player1TotalPunchesStarted)) * 100;
+		float strikesPercentPlayer2 = ((Player2TotalKicks + Player2TotalPunches) / Mathf.Max (1f, Player2TotalKicksStarted + Player2TotalPunchesStarted)) * 100;
 
-		TotalStrikesPercentagePlayer1.text = percentagesPlayer111.ToString ("0.") + "%";
-		TotalStrikesPercentagePlayer2.text = percentagesPlayer222.ToString ("0.") + "%";
+		TotalStrikesPercentagePlayer1.text = strikesPercentPlayer1.ToString ("0.") + "%";
+		TotalStrikesPercentagePlayer2.text = strikesPercentPlayer2.ToString ("0.") + "%";
 
 		VictoryLooseText.gameObject.SetActive (true);
 
