@@ -23,7 +23,7 @@ public class FightTests
     static HealthScript Health(string player) { return Game.Get<HealthScript>(player); }
     static Animator Anim(string player) { return Game.Get<Animator>(player); }
     /// <summary>Player 1's punch lands: its animation event arms the hand, which touches Player 2.</summary>
-    static void Punch(int attack = 7)
+    internal static void Punch(int attack = 7)
     {
         Game.Run("event Player1 AttackFunction " + attack, "frames 2");
     }
@@ -320,12 +320,12 @@ public class TutorialTests
         Assert.Equal(4, Tutorial().LessonInt);
         // Lesson 5 ends in a knock-out: the next lesson starts in a new fight, where hits count again.
         Game.Run("contact Player1_LeftHand Player2_Head");
-        for (int i = 0; i < 120 && Tutorial().LessonInt == 4; i++) Punch();
+        for (int i = 0; i < 120 && Tutorial().LessonInt == 4; i++) FightTests.Punch(1);
         Game.Run("wait 3", "wait 17");
         Assert.Equal(5, Tutorial().LessonInt);
         float life = Game.Get<HealthScript>("Player2").life;
         Game.Run("contact Player1_LeftHand Player2_Head");
-        Punch();
+        FightTests.Punch(1);
         Assert.True(Game.Get<HealthScript>("Player2").life < life);
         // Lesson 6: the rage comes and goes.
         for (int i = 0; i < 60 && Tutorial().LessonInt == 5; i++) Game.Run("wait 5");
@@ -341,7 +341,7 @@ public class TutorialTests
         bool clinch = false;
         for (int i = 0; i < 600 && !clinch; i++)
         {
-            Punch();
+            FightTests.Punch(1);
             foreach (string super in new[] { "Super1", "Super2", "Super3" })
             {
                 Image button = Game.Get<Image>(super);
@@ -360,5 +360,4 @@ public class TutorialTests
         Game.Run("wait 1");
         Assert.Equal("MainMenu", Engine.SceneName);
     }
-    static void Punch() { Game.Run("event Player1 AttackFunction 1", "frames 2"); }
 }
